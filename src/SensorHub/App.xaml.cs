@@ -3,7 +3,7 @@ namespace SensorHub
     /// <summary>
     /// This class declares no members; all behaviour comes from the WPF Application base class.
     /// </summary>
-    public class App : System.Windows.Application
+    public partial class App : System.Windows.Application
     {
     }
 }

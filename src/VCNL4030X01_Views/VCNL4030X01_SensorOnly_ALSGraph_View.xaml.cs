@@ -7,11 +7,9 @@ using Microsoft.Research.DynamicDataDisplay.DataSources;
 using System.Collections.ObjectModel;
 using Microsoft.Win32;
 
-using VCNL4030X01.UserControls_VCNL4030X01;
 
 using VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Utilities;
 using VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Models;
-using VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Services;
 
 
 namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Views

@@ -7,7 +7,6 @@ using System.Windows.Media;
 using System.Collections.ObjectModel;
 using Microsoft.Research.DynamicDataDisplay;
 using Microsoft.Research.DynamicDataDisplay.DataSources;
-using Microsoft.Research.DynamicDataDisplay.Filters;
 using System.Windows.Threading;
 
 using VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Models;

@@ -1,0 +1,27 @@
+using FT260;
+using VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Models;
+
+namespace SensorHub.Tests
+{
+    /// <summary>
+    /// Sets up the bridge stand-in's registers and the channel list the driver resolves from.
+    /// </summary>
+    internal static class TestBus
+    {
+        public static void SelectChannel(string sensorName)
+        {
+            VCNL4030X01_SensorOnly_SlaveAddress_DatabaseManager.ResetVCNL4030X01ChannelSlaveAddress();
+            VCNL4030X01_SensorOnly_SlaveAddress_DatabaseManager.GetVCNL4030X01ChannelSlaveAddress()[0].VCNL4030X01SlaveAddress_Name = sensorName;
+        }
+
+        public static void Write(byte slaveAddress, byte command, ushort value)
+        {
+            new FT260_Library().WriteI2C_Bus(slaveAddress, command, new[] { (byte)(value & 0xFF), (byte)(value >> 8) });
+        }
+
+        public static ushort Read(byte slaveAddress, byte command)
+        {
+            return new FT260_Library().ReadI2C_Bus(slaveAddress, command);
+        }
+    }
+}
