@@ -610,7 +610,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             // One 16-bit read returns both configuration registers named in the row, and
             // ResetSensor writes it back the same way.
-            value = ps.VCNL4030X01_READ_REG(VCNL4030X01_PS.VCNL4030X01_PS_REG.PS_CONF1); // Datasheet Page 7
+            value = ps.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CONF1); // Datasheet Page 7
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 0,
@@ -620,7 +620,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             });
 
-            value = ps.VCNL4030X01_READ_REG(VCNL4030X01_PS.VCNL4030X01_PS_REG.PS_CONF3);   // Datasheet Page 7
+            value = ps.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CONF3);   // Datasheet Page 7
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 1,
@@ -632,7 +632,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
 
 
-            value = ps.VCNL4030X01_READ_REG(VCNL4030X01_PS.VCNL4030X01_PS_REG.PS_THDL); // Datasheet Page 7
+            value = ps.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_THDL); // Datasheet Page 7
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 2,
@@ -642,7 +642,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             });
 
-            value = ps.VCNL4030X01_READ_REG(VCNL4030X01_PS.VCNL4030X01_PS_REG.PS_THDH); // Datasheet Page 7
+            value = ps.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_THDH); // Datasheet Page 7
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 3,
@@ -652,7 +652,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             });
 
-            value = ps.VCNL4030X01_READ_REG(VCNL4030X01_PS.VCNL4030X01_PS_REG.PS_CANC); // Datasheet Page 7
+            value = ps.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CANC); // Datasheet Page 7
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 4,
@@ -662,7 +662,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             });
 
-            value = ps.VCNL4030X01_READ_REG(VCNL4030X01_PS.VCNL4030X01_PS_REG.PS_DATA); // Datasheet Page 7
+            value = ps.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_DATA_1); // Datasheet Page 7
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 5,
@@ -678,7 +678,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             // This is entry 6, which ResetSensor writes back to ALS_CONF1. It holds the range and
             // sensitivity settings after a command writes them.
-            value = ps.VCNL4030X01_READ_REG(VCNL4030X01_PS.VCNL4030X01_ALS_REG.ALS_CONF1); // Datasheet Page 7
+            value = ps.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_CONF1); // Datasheet Page 7
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 6,
@@ -688,7 +688,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             });
 
-            value = ps.VCNL4030X01_READ_REG(VCNL4030X01_PS.VCNL4030X01_ALS_REG.ALS_THDH); // Datasheet Page 7
+            value = ps.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_THDH); // Datasheet Page 7
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 7,
@@ -698,7 +698,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             });
 
-            value = ps.VCNL4030X01_READ_REG(VCNL4030X01_PS.VCNL4030X01_ALS_REG.ALS_THDL); // Datasheet Page 7
+            value = ps.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_THDL); // Datasheet Page 7
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 8,
@@ -708,7 +708,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             });
 
-            value = ps.VCNL4030X01_READ_REG(VCNL4030X01_PS.VCNL4030X01_ALS_REG.ALS_DATA); // Datasheet Page 7
+            value = ps.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_DATA); // Datasheet Page 7
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 9,
@@ -718,7 +718,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             });
 
-            value = ps.VCNL4030X01_READ_REG(VCNL4030X01_PS.VCNL4030X01_ALS_REG.WHITE_DATA); // Datasheet Page 7
+            value = ps.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.WHITE_DATA); // Datasheet Page 7
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 9,
@@ -758,44 +758,44 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             // 0x1234, values[0] is 0x34 and values[1] is 0x12.
             values[0] = (byte)(Config1_Temporary & 0x00FF);
             values[1] = (byte)((Config1_Temporary >> 8) & 0x00FF);
-            ft.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_PS_REG.PS_CONF1, values);
+            ft.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CONF1, values);
 
             Config1_Temporary = RegisterValue_VCNL4030X01[1].RegisterValue;
             values[0] = (byte)(Config1_Temporary & 0x00FF);
             values[1] = (byte)((Config1_Temporary >> 8) & 0x00FF);
-            ft.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_PS_REG.PS_CONF3, values);
+            ft.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CONF3, values);
 
             Config1_Temporary = RegisterValue_VCNL4030X01[2].RegisterValue;
             values[0] = (byte)(Config1_Temporary & 0x00FF);
             values[1] = (byte)((Config1_Temporary >> 8) & 0x00FF);
-            ft.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_PS_REG.PS_THDL, values);
+            ft.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_THDL, values);
 
             Config1_Temporary = RegisterValue_VCNL4030X01[3].RegisterValue;
             values[0] = (byte)(Config1_Temporary & 0x00FF);
             values[1] = (byte)((Config1_Temporary >> 8) & 0x00FF);
-            ft.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_PS_REG.PS_THDH, values);
+            ft.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_THDH, values);
 
             Config1_Temporary = RegisterValue_VCNL4030X01[4].RegisterValue;
             values[0] = (byte)(Config1_Temporary & 0x00FF);
             values[1] = (byte)((Config1_Temporary >> 8) & 0x00FF);
-            ft.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_PS_REG.PS_CANC, values);
+            ft.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CANC, values);
 
             // Entry 5 is skipped, and entries past 8 are never written. Only entries 0 to 4 and 6
             // to 8 are sent back to the sensor.
             Config1_Temporary = RegisterValue_VCNL4030X01[6].RegisterValue;
             values[0] = (byte)(Config1_Temporary & 0x00FF);
             values[1] = (byte)((Config1_Temporary >> 8) & 0x00FF);
-            ft.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_ALS_REG.ALS_CONF1, values);
+            ft.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_CONF1, values);
 
             Config1_Temporary = RegisterValue_VCNL4030X01[7].RegisterValue;
             values[0] = (byte)(Config1_Temporary & 0x00FF);
             values[1] = (byte)((Config1_Temporary >> 8) & 0x00FF);
-            ft.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_ALS_REG.ALS_THDH, values);
+            ft.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_THDH, values);
 
             Config1_Temporary = RegisterValue_VCNL4030X01[8].RegisterValue;
             values[0] = (byte)(Config1_Temporary & 0x00FF);
             values[1] = (byte)((Config1_Temporary >> 8) & 0x00FF);
-            ft.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_ALS_REG.ALS_THDL, values);
+            ft.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_THDL, values);
             #endregion
         }
 

@@ -179,7 +179,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             VCNL4030X01_SensorOnly_ButtonState_DatabaseManager.InsertBasicInitializationButtonState(7, new VCNL4030X01_SensorOnly_ButtonState_Database { Index = 7, ButtonName = "PSGestureMode_En", ButtonValue = "false" }); 
 
             VCNL4030X01_PS VCNL4030X01_Temp_PS = new VCNL4030X01_PS();
-            VCNL4030X01_Temp_PS.VCNL4030X01_SET_PS_GESTURE_MODE(GestureMode.Disable);
+            VCNL4030X01_Temp_PS.VCNL4030X01_SET_PS_GESTURE_MODE((byte)VCNL4030X01_PS.VCNL4030X01_PS_GESTURE_MODE.VCNL4030X01_PS_GESTURE_MODE_DIS);
 
             // The read-back comes last so the register view shows the state after the gesture
             // write.
@@ -256,7 +256,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             VCNL4030X01_SensorOnly_ButtonState_DatabaseManager.InsertBasicInitializationButtonState(7, new VCNL4030X01_SensorOnly_ButtonState_Database { Index = 7, ButtonName = "PSGestureMode_En", ButtonValue = "false" });
 
             VCNL4030X01_PS VCNL4030X01_Temp_PS = new VCNL4030X01_PS();
-            VCNL4030X01_Temp_PS.VCNL4030X01_SET_PS_GESTURE_MODE(GestureMode.Disable);
+            VCNL4030X01_Temp_PS.VCNL4030X01_SET_PS_GESTURE_MODE((byte)VCNL4030X01_PS.VCNL4030X01_PS_GESTURE_MODE.VCNL4030X01_PS_GESTURE_MODE_DIS);
             Update_RegisterDatabase_VCNL4030X01();
         }
         /// <summary>
@@ -276,7 +276,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             VCNL4030X01_SensorOnly_ButtonState_DatabaseManager.InsertBasicInitializationButtonState(7, new VCNL4030X01_SensorOnly_ButtonState_Database { Index = 7, ButtonName = "PSGestureMode_En", ButtonValue = "true" });
 
             VCNL4030X01_PS VCNL4030X01_Temp_PS = new VCNL4030X01_PS();
-            VCNL4030X01_Temp_PS.VCNL4030X01_SET_PS_GESTURE_MODE(GestureMode.Enable);
+            VCNL4030X01_Temp_PS.VCNL4030X01_SET_PS_GESTURE_MODE((byte)VCNL4030X01_PS.VCNL4030X01_PS_GESTURE_MODE.VCNL4030X01_PS_GESTURE_MODE_EN);
 
             // This runs after the gesture write, so the PS mode buttons change only once the
             // sensor has been told to enable gesture mode.

@@ -874,37 +874,37 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             // Clearing first means each refresh starts from an empty table.
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.ClearRegister();
 
-            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS_Register.PS_CONF1_PS_CONF2);
+            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CONF1);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database() { Index = 0, VCNL4030X01SlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_CONF1 and PS_CONF2", RegisterValue = RegisterValue });
 
-            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS_Register.PS_CONF3_PS_MS);
+            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CONF3);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database() { Index = 1, VCNL4030X01SlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_CONF3 and PS_MS", RegisterValue = RegisterValue });
 
-            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS_Register.PS_THDL);
+            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_THDL);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database() { Index = 2, VCNL4030X01SlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_THDL", RegisterValue = RegisterValue });
 
-            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS_Register.PS_THDH);
+            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_THDH);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database() { Index = 3, VCNL4030X01SlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_THDH", RegisterValue = RegisterValue });
 
-            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS_Register.PS_CANC);
+            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CANC);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database() { Index = 4, VCNL4030X01SlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_CANC", RegisterValue = RegisterValue });
 
-            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS_Register.PS_DATA);
+            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_DATA_1);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database() { Index = 5, VCNL4030X01SlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "PS_DATA", RegisterValue = RegisterValue });
 
-            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS_Register.ALS_CONF1_ALS_CONF2);
+            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_CONF1);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database() { Index = 6, VCNL4030X01SlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "ALS_CONF1 and ALS_CONF2", RegisterValue = RegisterValue });
 
-            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS_Register.ALS_THDH);
+            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_THDH);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database() { Index = 7, VCNL4030X01SlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "ALS_THDH", RegisterValue = RegisterValue });
 
-            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS_Register.ALS_THDL);
+            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_THDL);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database() { Index = 8, VCNL4030X01SlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "ALS_THDL", RegisterValue = RegisterValue });
 
-            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS_Register.ALS_DATA);
+            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_DATA);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database() { Index = 9, VCNL4030X01SlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "ALS_DATA", RegisterValue = RegisterValue });
 
-            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS_Register.WHITE_DATA);
+            RegisterValue = Register.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.WHITE_DATA);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database() { Index = 9, VCNL4030X01SlaveAddress_Name = "Sensor1 - 0x60", RegisterName = "WHITE_DATA", RegisterValue = RegisterValue });
         }
 
@@ -933,31 +933,31 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             datatowrite[0] = (byte)((Value) & 0xFF);
             datatowrite[1] = (byte)(Value >> 8);
             // The register address comes from the enum value cast to byte.
-            FT260_Write_Read.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS_Register.PS_CONF1_PS_CONF2, datatowrite);
+            FT260_Write_Read.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CONF1, datatowrite);
 
 
             Value = RegisterValue_VCNL4030X01[1].RegisterValue;
             datatowrite[0] = (byte)((Value) & 0xFF);
             datatowrite[1] = (byte)(Value >> 8);
-            FT260_Write_Read.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS_Register.PS_CONF3_PS_MS, datatowrite);
+            FT260_Write_Read.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CONF3, datatowrite);
 
 
             Value = RegisterValue_VCNL4030X01[2].RegisterValue;
             datatowrite[0] = (byte)((Value) & 0xFF);
             datatowrite[1] = (byte)(Value >> 8);
-            FT260_Write_Read.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS_Register.PS_THDL, datatowrite);
+            FT260_Write_Read.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_THDL, datatowrite);
 
 
             Value = RegisterValue_VCNL4030X01[3].RegisterValue;
             datatowrite[0] = (byte)((Value) & 0xFF);
             datatowrite[1] = (byte)(Value >> 8);
-            FT260_Write_Read.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS_Register.PS_THDH, datatowrite);
+            FT260_Write_Read.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_THDH, datatowrite);
 
 
             Value = RegisterValue_VCNL4030X01[4].RegisterValue;
             datatowrite[0] = (byte)((Value) & 0xFF);
             datatowrite[1] = (byte)(Value >> 8);
-            FT260_Write_Read.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS_Register.PS_CANC, datatowrite);
+            FT260_Write_Read.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CANC, datatowrite);
 
 
             // Row 5 (PS_DATA) is skipped, and so is every row after 8. Only rows 0 to 4 and 6 to 8
@@ -965,19 +965,19 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             Value = RegisterValue_VCNL4030X01[6].RegisterValue;
             datatowrite[0] = (byte)((Value) & 0xFF);
             datatowrite[1] = (byte)(Value >> 8);
-            FT260_Write_Read.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS_Register.ALS_CONF1_ALS_CONF2, datatowrite);
+            FT260_Write_Read.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_CONF1, datatowrite);
 
 
             Value = RegisterValue_VCNL4030X01[7].RegisterValue;
             datatowrite[0] = (byte)((Value) & 0xFF);
             datatowrite[1] = (byte)(Value >> 8);
-            FT260_Write_Read.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS_Register.ALS_THDH, datatowrite);
+            FT260_Write_Read.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_THDH, datatowrite);
 
 
             Value = RegisterValue_VCNL4030X01[8].RegisterValue;
             datatowrite[0] = (byte)((Value) & 0xFF);
             datatowrite[1] = (byte)(Value >> 8);
-            FT260_Write_Read.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS_Register.ALS_THDL, datatowrite);
+            FT260_Write_Read.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_THDL, datatowrite);
         }
 
         #endregion

@@ -161,7 +161,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
 
             /* Read data from device */
-            if (ft260.ReadI2C_Bus(0x60, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.REG_ID_VCNL4030X01) == 0x80)
+            if (ft260.ReadI2C_Bus(0x60, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ID) == 0x80)
             {
                 /* Reset Button_State Database */
                 VCNL4030X01_SensorOnly_ButtonState_DatabaseManager.ClearSimcardSettingsButtonState();
@@ -186,7 +186,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 // address that answered.
                 ResetSensor(0x60);
             }
-            else if (ft260.ReadI2C_Bus(0x51, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.REG_ID_VCNL4030X01) == 0x1080)
+            else if (ft260.ReadI2C_Bus(0x51, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ID) == 0x1080)
             {
                 VCNL4030X01_SensorOnly_ButtonState_DatabaseManager.ClearSimcardSettingsButtonState();
                 VCNL4030X01_SensorOnly_ButtonState_DatabaseManager.InsertSimcardSettingsButtonState(0, new VCNL4030X01_SensorOnly_ButtonState_Database { Index = 0, ButtonName = "Channel_All_SlaveAddress_0x60", ButtonValue = "false" });
@@ -204,7 +204,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 });
                 ResetSensor(0x51);
             }
-            else if (ft260.ReadI2C_Bus(0x40, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.REG_ID_VCNL4030X01) == 0x2080)
+            else if (ft260.ReadI2C_Bus(0x40, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ID) == 0x2080)
             {
                 VCNL4030X01_SensorOnly_ButtonState_DatabaseManager.ClearSimcardSettingsButtonState();
                 VCNL4030X01_SensorOnly_ButtonState_DatabaseManager.InsertSimcardSettingsButtonState(0, new VCNL4030X01_SensorOnly_ButtonState_Database { Index = 0, ButtonName = "Channel_All_SlaveAddress_0x60", ButtonValue = "false" });
@@ -222,7 +222,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 });
                 ResetSensor(0x40);
             }
-            else if (ft260.ReadI2C_Bus(0x41, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.REG_ID_VCNL4030X01) == 0x3080)
+            else if (ft260.ReadI2C_Bus(0x41, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ID) == 0x3080)
             {
                 VCNL4030X01_SensorOnly_ButtonState_DatabaseManager.ClearSimcardSettingsButtonState();
                 VCNL4030X01_SensorOnly_ButtonState_DatabaseManager.InsertSimcardSettingsButtonState(0, new VCNL4030X01_SensorOnly_ButtonState_Database { Index = 0, ButtonName = "Channel_All_SlaveAddress_0x60", ButtonValue = "false" });
@@ -260,7 +260,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.ClearRegister();
 
             /* Register - PS_CONF1 and PS_CONF2 */
-            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.PS_CONF1_CONF2);
+            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CONF1);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 0,
@@ -271,7 +271,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             });
 
             /* Register - PS_CONF3 and PS_MS */
-            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.PS_CONF3_MS);
+            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CONF3);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 1,
@@ -282,7 +282,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             });
 
             /* Register - PS_THDL */
-            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.PS_THDL);
+            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_THDL);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 2,
@@ -293,7 +293,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             });
 
             /* Register - PS_THDH */
-            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.PS_THDH);
+            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_THDH);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 3,
@@ -304,7 +304,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             });
 
             /* Register - PS_CANC */
-            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.PS_CANC);
+            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CANC);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 4,
@@ -315,7 +315,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             });
 
             /* Register - PS_DATA */
-            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.PS_DATA);
+            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_DATA_1);
             // Row 5 holds a measurement. ResetSensor skips this position and never writes it back.
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
@@ -327,7 +327,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             });
 
             /* Register - ALS_CONF1 and ALS_CONF2 */
-            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.ALS_CONF1_CONF2);
+            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_CONF1);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 6,
@@ -338,7 +338,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             });
 
             /* Register - ALS_THDH */
-            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.ALS_THDH);
+            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_THDH);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 7,
@@ -349,7 +349,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             });
 
             /* Register - ALS_THDL */
-            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.ALS_THDL);
+            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_THDL);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 8,
@@ -360,7 +360,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             });
 
             /* Register - ALS_DATA */
-            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.ALS_DATA);
+            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_DATA);
             // This row and the next are added after the ALS threshold rows. ResetSensor stops at
             // position 8, so neither is written back.
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
@@ -373,7 +373,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             });
 
             /* Register - WHITE_DATA */
-            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.WHITE_DATA);
+            u16_RegValue = VCNL4030X01_API_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.WHITE_DATA);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database
             {
                 Index = 9,
@@ -410,25 +410,25 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             // each write uses only the bytes set just before it.
             ReadByteData[0] = (byte)(u16_RegValue & 0xFF);
             ReadByteData[1] = (byte)(u16_RegValue >> 8);
-            ft260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.PS_CONF1_CONF2, ReadByteData);
+            ft260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CONF1, ReadByteData);
 
             /* Register - PS_CONF3 and PS_MS */
             u16_RegValue = RegisterValue_VCNL4030X01[1].RegisterValue;
             ReadByteData[0] = (byte)(u16_RegValue & 0xFF);
             ReadByteData[1] = (byte)(u16_RegValue >> 8);
-            ft260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.PS_CONF3_MS, ReadByteData);
+            ft260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CONF3, ReadByteData);
 
             /* Register - PS_THDL */
             u16_RegValue = RegisterValue_VCNL4030X01[2].RegisterValue;
             ReadByteData[0] = (byte)(u16_RegValue & 0xFF);
             ReadByteData[1] = (byte)(u16_RegValue >> 8);
-            ft260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.PS_THDL, ReadByteData);
+            ft260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_THDL, ReadByteData);
 
             /* Register - PS_THDH */
             u16_RegValue = RegisterValue_VCNL4030X01[3].RegisterValue;
             ReadByteData[0] = (byte)(u16_RegValue & 0xFF);
             ReadByteData[1] = (byte)(u16_RegValue >> 8);
-            ft260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.PS_THDH, ReadByteData);
+            ft260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_THDH, ReadByteData);
 
             /* Register - PS_CANC */
             u16_RegValue = RegisterValue_VCNL4030X01[4].RegisterValue;
@@ -436,25 +436,25 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             ReadByteData[1] = (byte)(u16_RegValue >> 8);
             // This writes back the PS_CANC value that was cached before the current set. The
             // caller then writes the new value over it.
-            ft260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.PS_CANC, ReadByteData);
+            ft260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CANC, ReadByteData);
 
             /* Register - ALS_CONF1 and ALS_CONF2 */
             u16_RegValue = RegisterValue_VCNL4030X01[6].RegisterValue;
             ReadByteData[0] = (byte)(u16_RegValue & 0xFF);
             ReadByteData[1] = (byte)(u16_RegValue >> 8);
-            ft260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.ALS_CONF1_CONF2, ReadByteData);
+            ft260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_CONF1, ReadByteData);
 
             /* Register - ALS_THDH */
             u16_RegValue = RegisterValue_VCNL4030X01[7].RegisterValue;
             ReadByteData[0] = (byte)(u16_RegValue & 0xFF);
             ReadByteData[1] = (byte)(u16_RegValue >> 8);
-            ft260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.ALS_THDH, ReadByteData);
+            ft260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_THDH, ReadByteData);
 
             /* Register - ALS_THDL */
             u16_RegValue = RegisterValue_VCNL4030X01[8].RegisterValue;
             ReadByteData[0] = (byte)(u16_RegValue & 0xFF);
             ReadByteData[1] = (byte)(u16_RegValue >> 8);
-            ft260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_Define_Table.Enum_PS_Register.ALS_THDL, ReadByteData);
+            ft260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_THDL, ReadByteData);
         }
         #endregion
         #endregion

@@ -518,7 +518,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             // The ID read is compared as a 16-bit word. Each address expects its own value: 0x80,
             // 0x1080, 0x2080 or 0x3080. These share the low byte 0x80 and differ in the high byte.
-            if (FT260_Library_Class.ReadI2C_Bus(0x60, (byte)VCNL4030X01_PS.VCNL4030X01_Register.ID_REG) == 0x80)
+            if (FT260_Library_Class.ReadI2C_Bus(0x60, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ID) == 0x80)
             {
                 // Button Related-State Backup
                 VCNL4030X01_SensorOnly_ButtonState_DatabaseManager.ClearSimcardSettingsButtonState();
@@ -541,7 +541,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 ResetSensor(0x60);
             }
 
-            else if (FT260_Library_Class.ReadI2C_Bus(0x51, (byte)VCNL4030X01_PS.VCNL4030X01_Register.ID_REG) == 0x1080)
+            else if (FT260_Library_Class.ReadI2C_Bus(0x51, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ID) == 0x1080)
             {
                 // Button Related-State Backup
                 VCNL4030X01_SensorOnly_ButtonState_DatabaseManager.ClearSimcardSettingsButtonState();
@@ -561,7 +561,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 ResetSensor(0x51);
             }
 
-            else if (FT260_Library_Class.ReadI2C_Bus(0x40, (byte)VCNL4030X01_PS.VCNL4030X01_Register.ID_REG) == 0x2080)
+            else if (FT260_Library_Class.ReadI2C_Bus(0x40, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ID) == 0x2080)
             {
                 // Button Related-State Backup
                 VCNL4030X01_SensorOnly_ButtonState_DatabaseManager.ClearSimcardSettingsButtonState();
@@ -580,7 +580,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 ResetSensor(0x40);
             }
 
-            else if (FT260_Library_Class.ReadI2C_Bus(0x41, (byte)VCNL4030X01_PS.VCNL4030X01_Register.ID_REG) == 0x3080)
+            else if (FT260_Library_Class.ReadI2C_Bus(0x41, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ID) == 0x3080)
             {
                 // Button Related-State Backup
                 VCNL4030X01_SensorOnly_ButtonState_DatabaseManager.ClearSimcardSettingsButtonState();
@@ -615,51 +615,51 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.ClearRegister();
 
             // PS_CONF1 and PS_CONF2 ------------------------
-            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Register.PS_CONF1);
+            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CONF1);
             // The store is cleared before the first read. If a read throws partway through, the
             // snapshot is left with fewer entries than ResetSensor indexes.
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database { Index = 0, VCNL4030X01SlaveAddress_Name = $"Sensor1 - 0x60", RegisterName = "PS_CONF1 and PS_CONF2", RegisterValue = Temp_ShortData });
 
             // Read PS_CONF3 and PS_MS
-            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Register.PS_CONF3);
+            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CONF3);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database { Index = 1, VCNL4030X01SlaveAddress_Name = $"Sensor1 - 0x60", RegisterName = "PS_CONF3 and PS_MS", RegisterValue = Temp_ShortData });
 
             // Read PS_THDL
-            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Register.PS_THDL);
+            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_THDL);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database { Index = 2, VCNL4030X01SlaveAddress_Name = $"Sensor1 - 0x60", RegisterName = "PS_THDL", RegisterValue = Temp_ShortData });
 
             // Read PS_THDH
-            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Register.PS_THDH);
+            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_THDH);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database { Index = 3, VCNL4030X01SlaveAddress_Name = $"Sensor1 - 0x60", RegisterName = "PS_THDH", RegisterValue = Temp_ShortData });
 
             // Read PS_CANC
-            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Register.PS_CANC);
+            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CANC);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database { Index = 4, VCNL4030X01SlaveAddress_Name = $"Sensor1 - 0x60", RegisterName = "PS_CANC", RegisterValue = Temp_ShortData });
 
             // Read PS_DATA
-            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Register.PS_DATA);
+            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_DATA_1);
             // PS_DATA is kept at position 5 so the ALS entries stay at 6 to 8. ResetSensor skips
             // this position.
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database { Index = 5, VCNL4030X01SlaveAddress_Name = $"Sensor1 - 0x60", RegisterName = "PS_DATA", RegisterValue = Temp_ShortData });
 
             // Read ALS_CONF1 and ALS_CONF2
-            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Register.ALS_CONF1_and_ALS_CONF2);
+            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_CONF1);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database { Index = 6, VCNL4030X01SlaveAddress_Name = $"Sensor1 - 0x60", RegisterName = "ALS_CONF1 and ALS_CONF2", RegisterValue = Temp_ShortData });
 
             // Read ALS_THDH
-            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Register.ALS_THDH);
+            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_THDH);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database { Index = 7, VCNL4030X01SlaveAddress_Name = $"Sensor1 - 0x60", RegisterName = "ALS_THDH", RegisterValue = Temp_ShortData });
 
             // Read ALS_THDL
-            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Register.ALS_THDL);
+            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_THDL);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database { Index = 8, VCNL4030X01SlaveAddress_Name = $"Sensor1 - 0x60", RegisterName = "ALS_THDL", RegisterValue = Temp_ShortData });
 
             // Read ALS_DATA
-            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Register.ALS_DATA);
+            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_DATA);
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database { Index = 9, VCNL4030X01SlaveAddress_Name = $"Sensor1 - 0x60", RegisterName = "ALS_DATA", RegisterValue = Temp_ShortData });
 
             // Read WHITE_DATA
-            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Register.WHITE_DATA);
+            Temp_ShortData = vCNL4030X01_PS.VCNL4030X01_READ_REG((byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.WHITE_DATA);
             // WHITE_DATA is the eleventh entry added. ResetSensor writes back neither this one nor
             // ALS_DATA.
             VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database { Index = 9, VCNL4030X01SlaveAddress_Name = $"Sensor1 - 0x60", RegisterName = "WHITE_DATA", RegisterValue = Temp_ShortData });
@@ -694,7 +694,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             DataByteSent_VCNL4030X01[1] = (byte)((Convert_RegisterValue_VCNL4030X01 >> 8) & 0xFF); // Upper 8 bits
             Convert_RegisterValue_VCNL4030X01 = 0;
             // The register code is passed as the command byte, and the two data bytes follow.
-            FT260_Library_Class.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Register.PS_CONF1, DataByteSent_VCNL4030X01);
+            FT260_Library_Class.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CONF1, DataByteSent_VCNL4030X01);
 
 
             //-------------------------------------
@@ -703,21 +703,21 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             DataByteSent_VCNL4030X01[1] = (byte)((Convert_RegisterValue_VCNL4030X01 >> 8) & 0xFF); // Upper 8 bits
             Convert_RegisterValue_VCNL4030X01 = 0;
             // Position 1 holds the value read from PS_CONF3, so it is written back to PS_CONF3.
-            FT260_Library_Class.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Register.PS_CONF3, DataByteSent_VCNL4030X01);
+            FT260_Library_Class.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CONF3, DataByteSent_VCNL4030X01);
 
             //-------------------------------------
             Convert_RegisterValue_VCNL4030X01 = RegisterValue_VCNL4030X01[2].RegisterValue;
             DataByteSent_VCNL4030X01[0] = (byte)(Convert_RegisterValue_VCNL4030X01 & 0xFF);        // Lower 8 bits
             DataByteSent_VCNL4030X01[1] = (byte)((Convert_RegisterValue_VCNL4030X01 >> 8) & 0xFF); // Upper 8 bits
             Convert_RegisterValue_VCNL4030X01 = 0;
-            FT260_Library_Class.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Register.PS_THDL, DataByteSent_VCNL4030X01);
+            FT260_Library_Class.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_THDL, DataByteSent_VCNL4030X01);
 
             //-------------------------------------
             Convert_RegisterValue_VCNL4030X01 = RegisterValue_VCNL4030X01[3].RegisterValue;
             DataByteSent_VCNL4030X01[0] = (byte)(Convert_RegisterValue_VCNL4030X01 & 0xFF);        // Lower 8 bits
             DataByteSent_VCNL4030X01[1] = (byte)((Convert_RegisterValue_VCNL4030X01 >> 8) & 0xFF); // Upper 8 bits
             Convert_RegisterValue_VCNL4030X01 = 0;
-            FT260_Library_Class.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Register.PS_THDH, DataByteSent_VCNL4030X01);
+            FT260_Library_Class.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_THDH, DataByteSent_VCNL4030X01);
 
             //-------------------------------------
             Convert_RegisterValue_VCNL4030X01 = RegisterValue_VCNL4030X01[4].RegisterValue;
@@ -725,7 +725,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             DataByteSent_VCNL4030X01[1] = (byte)((Convert_RegisterValue_VCNL4030X01 >> 8) & 0xFF); // Upper 8 bits
             Convert_RegisterValue_VCNL4030X01 = 0;
             // Position 4 is the last PS entry written. Position 5, PS_DATA, is skipped next.
-            FT260_Library_Class.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Register.PS_CANC, DataByteSent_VCNL4030X01);
+            FT260_Library_Class.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.PS_CANC, DataByteSent_VCNL4030X01);
 
             //------------Skip Data Register------------
 
@@ -736,14 +736,14 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             DataByteSent_VCNL4030X01[0] = (byte)(Convert_RegisterValue_VCNL4030X01 & 0xFF);        // Lower 8 bits
             DataByteSent_VCNL4030X01[1] = (byte)((Convert_RegisterValue_VCNL4030X01 >> 8) & 0xFF); // Upper 8 bits
             Convert_RegisterValue_VCNL4030X01 = 0;
-            FT260_Library_Class.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Register.ALS_CONF1_and_ALS_CONF2, DataByteSent_VCNL4030X01);
+            FT260_Library_Class.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_CONF1, DataByteSent_VCNL4030X01);
 
             //-------------------------------------
             Convert_RegisterValue_VCNL4030X01 = RegisterValue_VCNL4030X01[7].RegisterValue;
             DataByteSent_VCNL4030X01[0] = (byte)(Convert_RegisterValue_VCNL4030X01 & 0xFF);        // Lower 8 bits
             DataByteSent_VCNL4030X01[1] = (byte)((Convert_RegisterValue_VCNL4030X01 >> 8) & 0xFF); // Upper 8 bits
             Convert_RegisterValue_VCNL4030X01 = 0;
-            FT260_Library_Class.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Register.ALS_THDH, DataByteSent_VCNL4030X01);
+            FT260_Library_Class.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_THDH, DataByteSent_VCNL4030X01);
 
             //-------------------------------------
             Convert_RegisterValue_VCNL4030X01 = RegisterValue_VCNL4030X01[8].RegisterValue;
@@ -752,7 +752,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             Convert_RegisterValue_VCNL4030X01 = 0;
             // Position 8 is the last write. Positions 9 and 10 hold data readings and are not
             // sent.
-            FT260_Library_Class.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Register.ALS_THDL, DataByteSent_VCNL4030X01);
+            FT260_Library_Class.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, (byte)VCNL4030X01_PS.VCNL4030X01_Command_Code_PS.ALS_THDL, DataByteSent_VCNL4030X01);
 
             //------------Skip Data Register------------
 

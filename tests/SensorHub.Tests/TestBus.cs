@@ -23,5 +23,18 @@ namespace SensorHub.Tests
         {
             return new FT260_Library().ReadI2C_Bus(slaveAddress, command);
         }
+
+        /// <summary>
+        /// Fills the register table with its eleven rows, in the order the program reads them back.
+        /// </summary>
+        public static void FillRegisterTable(params ushort[] values)
+        {
+            string[] names = { "PS_CONF1 and PS_CONF2", "PS_CONF3 and PS_MS", "PS_THDL", "PS_THDH", "PS_CANC", "PS_DATA", "ALS_CONF1 and ALS_CONF2", "ALS_THDH", "ALS_THDL", "ALS_DATA", "WHITE_DATA" };
+            VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.ClearRegister();
+            for (int index = 0; index < names.Length; index++)
+            {
+                VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database { Index = index, RegisterName = names[index], RegisterValue = values[index] });
+            }
+        }
     }
 }

@@ -715,7 +715,7 @@ namespace VCNL4030X01.VCNL4030X01_SoftwareLibrary
         /// case-sensitive name text and a true state. With no match, Select_Slave_Address keeps its
         /// previous value.
         /// </summary>
-        private void GetCurrentSlaveAddress_VCNL4030X01()
+        internal void GetCurrentSlaveAddress_VCNL4030X01()
         {
             SlaveAddress_VCNL4030X01 = VCNL4030X01_SensorOnly_SlaveAddress_DatabaseManager.GetVCNL4030X01ChannelSlaveAddress();
             SelectedSensor_VCNL4030X01 = SlaveAddress_VCNL4030X01[0].VCNL4030X01SlaveAddress_Name;
@@ -751,8 +751,8 @@ namespace VCNL4030X01.VCNL4030X01_SoftwareLibrary
         /// </summary>
         ALS_CONF1 = 0x00, //Auto
         ALS_CONF2 = 0x00, //Auto
-        ALS_THDL = 0x01,
-        ALS_THDH = 0x02,
+        ALS_THDH = 0x01,
+        ALS_THDL = 0x02,
         PS_CONF1 = 0x03,
         PS_CONF2 = 0x03,
         PS_CONF3 = 0x04,
