@@ -445,12 +445,12 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             VCNL4030X01_RegisterValue = RegisterValue_VCNL4030X01[7].RegisterValue;
             VCNL4030X01_CommandWriteData[0] = (byte)(VCNL4030X01_RegisterValue & 0xFF);
             VCNL4030X01_CommandWriteData[1] = (byte)(VCNL4030X01_RegisterValue >> 8);
-            FT260_library.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, 0x02, VCNL4030X01_CommandWriteData);
+            FT260_library.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, 0x01, VCNL4030X01_CommandWriteData);
 
             VCNL4030X01_RegisterValue = RegisterValue_VCNL4030X01[8].RegisterValue;
             VCNL4030X01_CommandWriteData[0] = (byte)(VCNL4030X01_RegisterValue & 0xFF);
             VCNL4030X01_CommandWriteData[1] = (byte)(VCNL4030X01_RegisterValue >> 8);
-            FT260_library.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, 0x01, VCNL4030X01_CommandWriteData);
+            FT260_library.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, 0x02, VCNL4030X01_CommandWriteData);
         }
     }
     #endregion

@@ -1596,7 +1596,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 GeneralDatabase_VCNL4030X01 = VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.GetAFDelayData();
                 // AF Mode Continuous ignores the duty and integration-time buttons. It uses the
                 // stored AF delay directly as the tick interval in ms.
-                SelectedPS_PERIOD_VCNL4030X01 = GeneralDatabase_VCNL4030X01[0].PSAFDelayData_VCNL4030X01;
+                SelectedPS_PERIOD_VCNL4030X01 = GeneralDatabase_VCNL4030X01[0].AFDelayData_VCNL4030X01;
             }
             else
             {
@@ -1822,11 +1822,11 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             readData_out = RegisterValue_VCNL4030X01[7].RegisterValue;
             txData[0] = (byte)(readData_out & 0xFF);
             txData[1] = (byte)(readData_out >> 8);
-            Obj_FT260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, 0x02, txData);
+            Obj_FT260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, 0x01, txData);
             readData_out = RegisterValue_VCNL4030X01[8].RegisterValue;
             txData[0] = (byte)(readData_out & 0xFF);
             txData[1] = (byte)(readData_out >> 8);
-            Obj_FT260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, 0x01, txData);
+            Obj_FT260.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, 0x02, txData);
 
             // Update the Register Database
             Update_RegisterDatabase_VCNL4030X01();

@@ -1679,7 +1679,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 GeneralDatabase_VCNL4030X01 = VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.GetAFDelayData();
                 // Checked against the Selected mode, so GetCurrentProximityMode must run first;
                 // every caller here runs it before this method.
-                SelectedPS_PERIOD_VCNL4030X01 = GeneralDatabase_VCNL4030X01[0].PSAFDelayData_VCNL4030X01;
+                SelectedPS_PERIOD_VCNL4030X01 = GeneralDatabase_VCNL4030X01[0].AFDelayData_VCNL4030X01;
             }
             else
             {

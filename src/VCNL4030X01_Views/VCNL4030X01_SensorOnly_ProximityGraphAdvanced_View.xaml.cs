@@ -438,7 +438,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Views
             else if (ProximityMode_AFModeContinuous_VCNL4030X01 == "true") SelectedProximityMode_VCNL4030X01 = "AF Mode Continuous";
 
             GeneralDatabase_VCNL4030X01 = VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.GetAFWaitData();
-            AFWait_VCNL4030X01 = GeneralDatabase_VCNL4030X01[0].PSAFWaitData_VCNL4030X01;
+            AFWait_VCNL4030X01 = GeneralDatabase_VCNL4030X01[0].AFWaitData_VCNL4030X01;
         }
 
         /// <summary>
@@ -467,7 +467,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Views
             if (SelectedProximityMode_VCNL4030X01 == "AF Mode Continuous")
             {
                 GeneralDatabase_VCNL4030X01 = VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.GetAFDelayData();
-                SelectedPS_PERIOD_VCNL4030X01 = GeneralDatabase_VCNL4030X01[0].PSAFDelayData_VCNL4030X01;
+                SelectedPS_PERIOD_VCNL4030X01 = GeneralDatabase_VCNL4030X01[0].AFDelayData_VCNL4030X01;
             }
             else
             {

@@ -20,5 +20,17 @@ namespace SensorHub.Tests
             Assert.Equal(0x1111, TestBus.Read(0x60, 0x01));
             Assert.Equal(0x2222, TestBus.Read(0x60, 0x02));
         }
+
+        [Fact]
+        public void AlsIntegrationTimeCommand_RestoresAlsThresholdsToTheirOwnRegisters()
+        {
+            TestBus.SelectChannel("Sensor1 - 0x60");
+            TestBus.FillRegisterTable(0x0001, 0, 0, 0, 0, 0, 0x0101, 0x1111, 0x2222, 0, 0);
+
+            new VCNL4030X01_SensorOnly_ALS_MeasurementRateSettings_ViewModel().Set_VCNL4030X01_ALSIT_100ms.Execute(null);
+
+            Assert.Equal(0x1111, TestBus.Read(0x60, 0x01));
+            Assert.Equal(0x2222, TestBus.Read(0x60, 0x02));
+        }
     }
 }

@@ -1,3 +1,5 @@
+using System;
+using System.Windows.Threading;
 using FT260;
 using VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Models;
 
@@ -35,6 +37,18 @@ namespace SensorHub.Tests
             {
                 VCNL4030X01_SensorOnly_RegisterView_DatabaseManager.AddRegister(new VCNL4030X01_SensorOnly_RegisterView_Database { Index = index, RegisterName = names[index], RegisterValue = values[index] });
             }
+        }
+
+        /// <summary>
+        /// Runs the dispatcher of this thread, and so the view models' timers, for a bounded time.
+        /// </summary>
+        public static void Pump(int milliseconds)
+        {
+            DispatcherFrame frame = new DispatcherFrame();
+            DispatcherTimer end = new DispatcherTimer { Interval = TimeSpan.FromMilliseconds(milliseconds) };
+            end.Tick += (sender, e) => { end.Stop(); frame.Continue = false; };
+            end.Start();
+            Dispatcher.PushFrame(frame);
         }
     }
 }
