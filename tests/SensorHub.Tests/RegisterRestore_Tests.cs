@@ -1,3 +1,6 @@
+using System;
+using System.Collections.Generic;
+using System.Windows.Input;
 using VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels;
 using Xunit;
 
@@ -9,25 +12,20 @@ namespace SensorHub.Tests
     /// </summary>
     public class RegisterRestore_Tests
     {
-        [Fact]
-        public void SunlightCancellationCommand_RestoresAlsThresholdsToTheirOwnRegisters()
+        public static IEnumerable<object[]> PageCommands => new[]
+        {
+            new object[] { (Func<ICommand>)(() => new VCNL4030X01_SensorOnly_Proximity_SunlightCancellationSettings_ViewModel().Set_VCNL4030X01_PSSC_EN) },
+            new object[] { (Func<ICommand>)(() => new VCNL4030X01_SensorOnly_ALS_MeasurementRateSettings_ViewModel().Set_VCNL4030X01_ALSIT_100ms) },
+        };
+
+        [Theory]
+        [MemberData(nameof(PageCommands))]
+        public void PageCommand_RestoresAlsThresholdsToTheirOwnRegisters(Func<ICommand> pageCommand)
         {
             TestBus.SelectChannel("Sensor1 - 0x60");
             TestBus.FillRegisterTable(0x0001, 0, 0, 0, 0, 0, 0x0101, 0x1111, 0x2222, 0, 0);
 
-            new VCNL4030X01_SensorOnly_Proximity_SunlightCancellationSettings_ViewModel().Set_VCNL4030X01_PSSC_EN.Execute(null);
-
-            Assert.Equal(0x1111, TestBus.Read(0x60, 0x01));
-            Assert.Equal(0x2222, TestBus.Read(0x60, 0x02));
-        }
-
-        [Fact]
-        public void AlsIntegrationTimeCommand_RestoresAlsThresholdsToTheirOwnRegisters()
-        {
-            TestBus.SelectChannel("Sensor1 - 0x60");
-            TestBus.FillRegisterTable(0x0001, 0, 0, 0, 0, 0, 0x0101, 0x1111, 0x2222, 0, 0);
-
-            new VCNL4030X01_SensorOnly_ALS_MeasurementRateSettings_ViewModel().Set_VCNL4030X01_ALSIT_100ms.Execute(null);
+            pageCommand().Execute(null);
 
             Assert.Equal(0x1111, TestBus.Read(0x60, 0x01));
             Assert.Equal(0x2222, TestBus.Read(0x60, 0x02));
