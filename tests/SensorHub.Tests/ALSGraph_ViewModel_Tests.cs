@@ -36,7 +36,7 @@ namespace SensorHub.Tests
             graph.Set_VCNL4030X01_StartALSMeasurement.Execute(null);
 
             Assert.Equal(("Ready", (ushort)1000), (current.ALSDataReady_VCNL4030X01, current.ALSDataSensor_VCNL4030X01));
-            Assert.Equal("Illuminance : 64.00 Lux", lux);
+            Assert.Equal("Illuminance : " + 64f.ToString("F") + " Lux", lux);
         }
 
         [Fact]
@@ -63,7 +63,7 @@ namespace SensorHub.Tests
             // 100 ms steps one code down to 50 ms, from the first tick on: 60000 x 0.064 lux.
             Assert.Equal(0x0000, alsConf & 0x00E0);
             Assert.Equal(3840f, VCNL4030X01_SensorOnly_MeasurementData_DatabaseManager.GetALSLuxFullMeasurementData()[0].ALSLuxSensor_VCNL4030X01, 2);
-            Assert.Equal("Illuminance : 3840.00 Lux", lux);
+            Assert.Equal("Illuminance : " + 3840f.ToString("F") + " Lux", lux);
         }
     }
 }
