@@ -130,9 +130,9 @@ namespace VCNL4030X01.VCNL4030X01_SoftwareLibrary
         }
 
         /// <summary>
-        /// Writes a plain 16-bit value, low byte first.
+        /// Writes a plain 16-bit value, low byte first, at the resolved address.
         /// </summary>
-        private void WriteWord_VCNL4030X01(byte Command, ushort Value)
+        internal void WriteWord_VCNL4030X01(byte Command, ushort Value)
         {
             byte[] WriteBuffer = new byte[2];
 

@@ -1,5 +1,4 @@
 using System.Threading;
-using FT260; //For Serial Tx , Rx
 
 namespace VCNL4030X01.VCNL4030X01_SoftwareLibrary
 {
@@ -27,14 +26,10 @@ namespace VCNL4030X01.VCNL4030X01_SoftwareLibrary
         public void RESET_VCNL4030X01()
         {
             ushort[] ResetValue = { 0x0101, 0x0000, 0x0000, 0x0001, 0x0000, 0x0000, 0x0000, 0x0000 };
-            VCNL4030X01_PS VCNL4030X01_PS = new VCNL4030X01_PS();
-            VCNL4030X01_PS.GetCurrentSlaveAddress_VCNL4030X01();
-
-            FT260_Library FT260 = new FT260_Library();
+            VCNL4030X01_ALS VCNL4030X01_ALS = new VCNL4030X01_ALS();
             for (byte Command = 0; Command < ResetValue.Length; Command++)
             {
-                byte[] WriteBuffer = { (byte)(ResetValue[Command] & 0xFF), (byte)((ResetValue[Command] >> 8) & 0xFF) };
-                FT260.WriteI2C_Bus(VCNL4030X01_PS.Select_Slave_Address, Command, WriteBuffer);
+                VCNL4030X01_ALS.WriteWord_VCNL4030X01(Command, ResetValue[Command]);
             }
         }
 
