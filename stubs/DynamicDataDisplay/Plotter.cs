@@ -61,19 +61,13 @@ namespace Microsoft.Research.DynamicDataDisplay
     public class LineGraph : FrameworkElement
     {
         public object DataSource { get; set; }
-
-        public Color LineColor { get; set; }
-
-        public double LineThickness { get; set; }
-
-        public string Description { get; set; }
     }
 
     public static class Plotter2DExtensions
     {
         public static LineGraph AddLineGraph<T>(this Plotter plotter, DataSources.EnumerableDataSource<T> dataSource, Color color, double thickness, string description)
         {
-            LineGraph lineGraph = new LineGraph { DataSource = dataSource, LineColor = color, LineThickness = thickness, Description = description };
+            LineGraph lineGraph = new LineGraph { DataSource = dataSource };
             plotter.Children.Add(lineGraph);
             return lineGraph;
         }

@@ -21,8 +21,6 @@ namespace Microsoft.Research.DynamicDataDisplay.Common
 
         public event NotifyCollectionChangedEventHandler CollectionChanged;
 
-        public int Capacity => items.Length;
-
         public int Count { get; private set; }
 
         public void Add(T item)
