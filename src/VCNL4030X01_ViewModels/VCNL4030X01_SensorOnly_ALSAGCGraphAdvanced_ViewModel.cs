@@ -769,7 +769,10 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             // mBuffer[0] is the low byte and mBuffer[1] the high byte, the same order ResetSensor
             // uses.
-            SoftwareLibrary.WriteI2C_Bus(mSlaveAddress[0], mCommandCode[0], mBuffer);
+            if (ErrorMessageWriteI2C == "")
+            {
+                SoftwareLibrary.WriteI2C_Bus(mSlaveAddress[0], mCommandCode[0], mBuffer);
+            }
         }
         #endregion
 
