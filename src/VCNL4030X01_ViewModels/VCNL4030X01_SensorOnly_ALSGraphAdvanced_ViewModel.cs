@@ -844,6 +844,9 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 RegisterValue_Write_VCNL4030X01[1] = Index[0];
             }
 
+            if (ErrorMessageWriteI2C != "")
+                return;
+
             // Saved registers are written to the target address first, so this write lands on top
             // of them and is not undone by that restore.
             ResetSensor(SlaveAddress_Write_VCNL4030X01[0]);
