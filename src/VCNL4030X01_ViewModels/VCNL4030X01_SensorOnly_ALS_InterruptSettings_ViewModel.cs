@@ -364,7 +364,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             String_Set_ALSTHDL_VALUE = Set_VCNL4030X01_InterruptSettingsView_ALSTHDL;
             // An empty box counts as 0. The box itself is set to "0" so it shows what was written.
-            if (String_Set_ALSTHDL_VALUE == "")
+            if (string.IsNullOrEmpty(String_Set_ALSTHDL_VALUE))
             {
                 String_Set_ALSTHDL_VALUE = "0";
                 Set_VCNL4030X01_InterruptSettingsView_ALSTHDL = "0";
@@ -397,7 +397,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             // The same string variable is reused for the high box. This point is reached only if
             // the low value parsed.
             String_Set_ALSTHDL_VALUE = Set_VCNL4030X01_InterruptSettingsView_ALSTHDH;
-            if (String_Set_ALSTHDL_VALUE == "")
+            if (string.IsNullOrEmpty(String_Set_ALSTHDL_VALUE))
             {
                 String_Set_ALSTHDL_VALUE = "0";
                 // The empty-to-"0" rule is the same as for the low box.
