@@ -972,6 +972,11 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             }
 
             // Reset Sensor 
+            if (ErrorMessageWriteI2C == "Invalid characters")
+            {
+                return;
+            }
+
             ResetSensor(slaveAdd[0]);
 
             // Send to Proximity Sensor 
