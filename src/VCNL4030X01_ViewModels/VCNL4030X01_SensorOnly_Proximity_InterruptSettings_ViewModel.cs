@@ -679,9 +679,9 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             ushort PSTHDL = 0;
             ushort PSTHDH = 0;
             PSTHDL_String = Set_VCNL4030X01_InterruptSettingsView_PSTHDL;
-            // Only an empty box is taken as 0. The box is set to "0" so the screen matches the
-            // value that is written.
-            if (PSTHDL_String == "")
+            // Only an empty or unset box is taken as 0. The box is set to "0" so the screen
+            // matches the value that is written.
+            if (string.IsNullOrEmpty(PSTHDL_String))
             {
                 PSTHDL_String = "0";
                 Set_VCNL4030X01_InterruptSettingsView_PSTHDL = "0";
@@ -714,7 +714,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
 
             PSTHDH_String = Set_VCNL4030X01_InterruptSettingsView_PSTHDH;
-            if (PSTHDH_String == "")
+            if (string.IsNullOrEmpty(PSTHDH_String))
             {
                 PSTHDH_String = "0";
                 Set_VCNL4030X01_InterruptSettingsView_PSTHDH = "0";

@@ -120,6 +120,24 @@ namespace SensorHub.Tests
         }
 
         [Fact]
+        public void Interrupt_ThresholdsNeverStoredAndLeftEmpty_AreWrittenAsZero()
+        {
+            VCNL4030X01_SensorOnly_ButtonState_DatabaseManager.ResetInterruptSettingsButtonState();
+            VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.ClearPSTHDLData();
+            VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.AddPSTHDLData(new VCNL4030X01_SensorOnly_GeneralData_Database { ProxDataReady_VCNL4030X01 = "Not Ready" });
+            VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.ClearPSTHDHData();
+            VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.AddPSTHDHData(new VCNL4030X01_SensorOnly_GeneralData_Database { ProxDataReady_VCNL4030X01 = "Not Ready" });
+            StartOnSensor1(0, 0, psThdl: 0x0011, psThdh: 0x0022);
+            var page = new VCNL4030X01_SensorOnly_Proximity_InterruptSettings_ViewModel();
+
+            page.Set_VCNL4030X01_PSTHDL_PSTHDH.Execute(null);
+
+            Assert.Equal("0", page.Set_VCNL4030X01_InterruptSettingsView_PSTHDH);
+            Assert.Equal(0, TestBus.Read(0x60, 0x06));
+            Assert.Equal(0, TestBus.Read(0x60, 0x07));
+        }
+
+        [Fact]
         public void OffsetCancellation_WritesTheValueToPsCanc()
         {
             StartOnSensor1(0, 0, psCanc: 0x0F0F);
