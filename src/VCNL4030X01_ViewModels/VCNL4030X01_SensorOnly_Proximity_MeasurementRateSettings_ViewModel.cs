@@ -404,7 +404,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             // An empty box falls back to 4. That is also the largest minimum below, so it passes
             // every check.
-            if (AFWaitChosen == "")
+            if (string.IsNullOrEmpty(AFWaitChosen))
             {
                 AFWaitChosen = "4";
                 Set_VCNL4030X01_MeasurementRateSettingsView_AFWait = "4";
@@ -517,7 +517,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             double AFDelayTime = 0;
             AFDelayChosen = Set_VCNL4030X01_MeasurementRateSettingsView_AFDelay;
 
-            if (AFDelayChosen == "")
+            if (string.IsNullOrEmpty(AFDelayChosen))
             {
                 AFDelayChosen = "0";
                 Set_VCNL4030X01_MeasurementRateSettingsView_AFDelay = "0";
