@@ -109,7 +109,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Views
 
         /// <summary>
         /// Rebuilds every series and a new timer from scratch. Callers remove the existing
-        /// LineGraph children first; otherwise the four line graphs added here stack on top of the
+        /// LineGraph children first; otherwise the six line graphs added here stack on top of the
         /// old ones. The timer field is replaced, so a Start after this call runs the new timer,
         /// and only a Stop before it halts the old one.
         /// </summary>
@@ -157,6 +157,8 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Views
             dataSource_Base_vcnl4030x01.SetYMapping(y => y.BaseData_VCNL4030X01);
 
             VCNL4030X01_ProximityGraphAdvancedView_Plottersensor.AddLineGraph(dataSource_proximity_vcnl4030x01_IRED1, System.Windows.Media.Colors.LightGreen, 3, "IRED1");
+            VCNL4030X01_ProximityGraphAdvancedView_Plottersensor.AddLineGraph(dataSource_proximity_vcnl4030x01_IRED2, System.Windows.Media.Colors.Orange, 3, "IRED2");
+            VCNL4030X01_ProximityGraphAdvancedView_Plottersensor.AddLineGraph(dataSource_proximity_vcnl4030x01_IRED3, System.Windows.Media.Colors.Purple, 3, "IRED3");
             VCNL4030X01_ProximityGraphAdvancedView_Plottersensor.AddLineGraph(dataSource_PSTHDH_vcnl4030x01, System.Windows.Media.Colors.Red, 10, "High Threshold");
             VCNL4030X01_ProximityGraphAdvancedView_Plottersensor.AddLineGraph(dataSource_PSTHDL_vcnl4030x01, System.Windows.Media.Colors.Blue, 10, "Low Threshold");
             // This series is drawn transparent, with zero thickness and a blank legend entry. It
@@ -398,6 +400,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Views
             // measurement needs Measure.
             if (ProximityMode_AFModeSingle_VCNL4030X01 == "true")
             {
+                GraphTimer_VCNL4030X01.Stop();
                 VCNL4030X01_ProximityGraphAdvancedView_Plottersensor.Children.RemoveAll(typeof(Microsoft.Research.DynamicDataDisplay.LineGraph));
                 InitializeGraph_VCNL4030X01();
             }
