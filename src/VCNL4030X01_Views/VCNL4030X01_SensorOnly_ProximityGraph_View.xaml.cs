@@ -199,6 +199,8 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Views
             dsBase.SetYMapping(y => y.BaseData_VCNL4030X01);
 
             VCNL4030X01_ProximityGraphView_Plottersensor.AddLineGraph(ds_IRED1, Colors.LightGreen, 3.0, "IRED1");
+            VCNL4030X01_ProximityGraphView_Plottersensor.AddLineGraph(ds_IRED2, Colors.Orange, 3.0, "IRED2");
+            VCNL4030X01_ProximityGraphView_Plottersensor.AddLineGraph(ds_IRED3, Colors.Purple, 3.0, "IRED3");
 
             VCNL4030X01_ProximityGraphView_Plottersensor.AddLineGraph(dsPSTHDH, Colors.Red, 10.0, "High Threshold");
             VCNL4030X01_ProximityGraphView_Plottersensor.AddLineGraph(dsPSTHDL, Colors.Blue, 10.0, "Low Threshold");
@@ -528,6 +530,8 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Views
             // reading needs Measure.
             if (ProximityMode_AFModeSingle_VCNL4030X01 == "true")
             {
+                GraphTimer_VCNL4030X01.Stop();
+
                 VCNL4030X01_ProximityGraphView_Plottersensor.Children.RemoveAll(typeof(LineGraph));
                 InitializeGraph_VCNL4030X01();
             }
