@@ -1274,8 +1274,8 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
         /// </summary>
         private void Log(int measurementNum, ushort ALS_Data_Sensor1, float ALS_Sensitivity_Sensor1, float ALS_illuminance_Sensor1, ushort White_Data_Sensor1)
         {
-            string geek =  measurementNum.ToString() + DataLogDelimiter + ALS_Data_Sensor1.ToString() + DataLogDelimiter + ALS_Sensitivity_Sensor1.ToString() + DataLogDelimiter + ALS_illuminance_Sensor1.ToString() + DataLogDelimiter + White_Data_Sensor1.ToString() + DataLogDelimiter + Environment.NewLine;
-            File.AppendAllText(FixedDataLogPath, geek);
+            string logLine = measurementNum.ToString() + DataLogDelimiter + ALS_Data_Sensor1.ToString() + DataLogDelimiter + ALS_Sensitivity_Sensor1.ToString() + DataLogDelimiter + ALS_illuminance_Sensor1.ToString() + DataLogDelimiter + White_Data_Sensor1.ToString() + DataLogDelimiter + Environment.NewLine;
+            File.AppendAllText(FixedDataLogPath, logLine);
         }
         #endregion
     }
