@@ -1385,7 +1385,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
         /// </summary>
         public static int GetHexVal(char hex)
         {
-            int val = (int)hex;
+            int val = hex;
             return val - (val < 58 ? 48 : (val < 97 ? 55 : 87));
         }
 

@@ -910,7 +910,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
         // ========= Convert Hex Char to Int ========//
         public static int GetHexVal(char hex)
         {
-            int val = (int)hex;
+            int val = hex;
             // Characters 48-57 ('0'-'9') subtract 48, 'A'-'F' (65-70) subtract 55 and 'a'-'f'
             // (97-102) subtract 87, so 'A' and 'a' both give 10. Other characters are not rejected
             // and give values outside 0-15.

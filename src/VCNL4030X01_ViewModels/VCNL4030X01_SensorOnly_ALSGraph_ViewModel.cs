@@ -599,19 +599,19 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             VCNL4030X01_SensorOnly_MeasurementData_DatabaseManager.AddALSMeasurementData(new VCNL4030X01_SensorOnly_MeasurementData_Database
             {
                 ALSDataReady_VCNL4030X01 = "Ready",
-                ALSDataSensor_VCNL4030X01 = (ushort)ALSDATA_VCNL4030X01,
-                MeasurementNumber_VCNL4030X01 = (int)MeasurementNumber_VCNL4030X01,
-                WhiteDataSensor_VCNL4030X01 = (ushort)WhiteDATA_VCNL4030X01
+                ALSDataSensor_VCNL4030X01 = ALSDATA_VCNL4030X01,
+                MeasurementNumber_VCNL4030X01 = MeasurementNumber_VCNL4030X01,
+                WhiteDataSensor_VCNL4030X01 = WhiteDATA_VCNL4030X01
             });
 
             VCNL4030X01_SensorOnly_MeasurementData_DatabaseManager.AddALSFullMeasurementData(new VCNL4030X01_SensorOnly_MeasurementData_Database
             {
                 ALSDataReady_VCNL4030X01 = "Ready",
-                ALSDataSensor_VCNL4030X01 = (ushort)ALSDATA_VCNL4030X01,
-                MeasurementNumber_VCNL4030X01 = (int)MeasurementNumber_VCNL4030X01,
+                ALSDataSensor_VCNL4030X01 = ALSDATA_VCNL4030X01,
+                MeasurementNumber_VCNL4030X01 = MeasurementNumber_VCNL4030X01,
                 ALSIlluminanceSensor_VCNL4030X01 = (float)ALSIlluminance_VCNL4030X01,
                 ALSSensitivitySensor_VCNL4030X01 = (float)ALSSensitivity_VCNL4030X01,
-                WhiteDataSensor_VCNL4030X01 = (ushort)WhiteDATA_VCNL4030X01
+                WhiteDataSensor_VCNL4030X01 = WhiteDATA_VCNL4030X01
             });
 
             // The timestamp uses the same '/'→'-' and ':'→'.' substitution as the log file name.
@@ -619,7 +619,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             {
 
                 DateAndTime = DateTime.Now.ToString().Replace('/', '-').Replace(':', '.'),
-                MeasurementNumber_VCNL4030X01 = (int)MeasurementNumber_VCNL4030X01,
+                MeasurementNumber_VCNL4030X01 = MeasurementNumber_VCNL4030X01,
                 MeasurementRateSetting_ALSIT_VCNL4030X01 = MeasurementRateSetting_ALSIT_VCNL4030X01,
                 DetectorSetting_ALSHD_VCNL4030X01 = DetectorSetting_ALSHD_VCNL4030X01,
                 DetectorSetting_ALSNS_VCNL4030X01 = DetectorSetting_ALSNS_VCNL4030X01,
@@ -844,13 +844,13 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.AddALSTHDLData(new VCNL4030X01_SensorOnly_GeneralData_Database
                 {
                     ALSDataReady_VCNL4030X01 = "Ready",
-                    ALSDataSensor_VCNL4030X01 = (ushort)0x0,
+                    ALSDataSensor_VCNL4030X01 = 0x0,
                 });
                 VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.ClearALSTHDHData();
                 VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.AddALSTHDHData(new VCNL4030X01_SensorOnly_GeneralData_Database
                 {
                     ALSDataReady_VCNL4030X01 = "Ready",
-                    ALSDataSensor_VCNL4030X01 = (ushort)0x0,
+                    ALSDataSensor_VCNL4030X01 = 0x0,
                 });
             }
         }
@@ -1261,7 +1261,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
         }
         public static int GetHexVal(char hex)
         {
-            int val = (int)hex;
+            int val = hex;
             // '0'–'9' (48–57) minus 48, 'A'–'F' (65–70) minus 55 and 'a'–'f' (97–102) minus 87.
             // For example, '7' gives 7, while 'F' and 'f' both give 15. Only these characters
             // yield a nibble value.

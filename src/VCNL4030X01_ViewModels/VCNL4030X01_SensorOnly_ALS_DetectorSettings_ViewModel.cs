@@ -336,7 +336,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             // Each address is probed by reading register 0x0E. It counts as found only when the
             // word read back equals the value paired with that address. All four values share the
             // low byte 0x80; only the high byte differs (0x00, 0x10, 0x20, 0x30).
-            Address = (ushort)(lib.ReadI2C_Bus(0x60, 0x0E));
+            Address = lib.ReadI2C_Bus(0x60, 0x0E);
 
             if (Address == 0x0080) // Check for 0x60
             {
@@ -405,7 +405,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             #region - Check for 0x51
 
-            Address = (ushort)(lib.ReadI2C_Bus(0x51, 0x0E));
+            Address = lib.ReadI2C_Bus(0x51, 0x0E);
 
             if (Address == 0x1080) // Check for 0x51
             {
@@ -469,7 +469,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             #region - Check for 0x40
 
-            Address = (ushort)(lib.ReadI2C_Bus(0x40, 0x0E));
+            Address = lib.ReadI2C_Bus(0x40, 0x0E);
 
             if (Address == 0x2080) // Check for 0x40
             {
@@ -533,7 +533,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             #region - Check for 0x41
 
-            Address = (ushort)(lib.ReadI2C_Bus(0x41, 0x0E));
+            Address = lib.ReadI2C_Bus(0x41, 0x0E);
 
             if (Address == 0x3080) // Check for 0x41
             {

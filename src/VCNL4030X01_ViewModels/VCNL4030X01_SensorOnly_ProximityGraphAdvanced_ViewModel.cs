@@ -1972,7 +1972,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
         }
         public static int GetHexVal(char hex)
         {
-            int val = (int)hex;
+            int val = hex;
             // Based on ASCII codes: digits subtract 48, upper-case letters 55, lower-case letters
             // 87. So '7' (55) gives 7, 'B' (66) gives 11 and 'b' (98) also gives 11. A character
             // that is not a hex digit yields an out-of-range value rather than an error.

@@ -180,7 +180,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 {
                     Index = 0,
                     VCNL4030X01SlaveAddress_Name = "Sensor1 - 0x60",
-                    VCNL4030X01SlaveAddress_Value = (bool)true
+                    VCNL4030X01SlaveAddress_Value = true
                 });
                 // Runs after both tables are updated and writes the cached register values to the
                 // address that answered.
@@ -200,7 +200,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 {
                     Index = 0,
                     VCNL4030X01SlaveAddress_Name = "Sensor2 - 0x51",
-                    VCNL4030X01SlaveAddress_Value = (bool)true
+                    VCNL4030X01SlaveAddress_Value = true
                 });
                 ResetSensor(0x51);
             }
@@ -218,7 +218,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 {
                     Index = 0,
                     VCNL4030X01SlaveAddress_Name = "Sensor3 - 0x40",
-                    VCNL4030X01SlaveAddress_Value = (bool)true
+                    VCNL4030X01SlaveAddress_Value = true
                 });
                 ResetSensor(0x40);
             }
@@ -236,7 +236,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 {
                     Index = 0,
                     VCNL4030X01SlaveAddress_Name = "Sensor4 - 0x41",
-                    VCNL4030X01SlaveAddress_Value = (bool)true
+                    VCNL4030X01SlaveAddress_Value = true
                 });
                 ResetSensor(0x41);
             }

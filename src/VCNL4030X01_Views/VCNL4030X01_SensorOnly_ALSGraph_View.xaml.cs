@@ -211,7 +211,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Views
                 // new one. An old timer left running would keep firing this handler next to the
                 // new one.
                 GraphTimer_VCNL4030X01.Stop();
-                ((Plotter)VCNL4030X01_ALSGraphView_Plottersensor).Children.RemoveAll(typeof(LineGraph));
+                VCNL4030X01_ALSGraphView_Plottersensor.Children.RemoveAll(typeof(LineGraph));
                 InitializeGraph_VCNL4030X01();
                 MeasurementStatus_VCNL4030X01 = false;
                 CurrentALSMode_VCNL4030X01 = SelectedALSMode_VCNL4030X01;
@@ -224,7 +224,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Views
             if (ResetToDeafult_VCNL4030X01 == "true")
             {
                 GraphTimer_VCNL4030X01.Stop();
-                ((Plotter)VCNL4030X01_ALSGraphView_Plottersensor).Children.RemoveAll(typeof(LineGraph));
+                VCNL4030X01_ALSGraphView_Plottersensor.Children.RemoveAll(typeof(LineGraph));
                 InitializeGraph_VCNL4030X01();
                 MeasurementStatus_VCNL4030X01 = false;
                 // Reset Button after Action is Performed
@@ -242,7 +242,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Views
             if (ALSGraphButton_VCNL4030X01 == "true")
             {
                 GraphTimer_VCNL4030X01.Stop();
-                ((Plotter)VCNL4030X01_ALSGraphView_Plottersensor).Children.RemoveAll(typeof(LineGraph));
+                VCNL4030X01_ALSGraphView_Plottersensor.Children.RemoveAll(typeof(LineGraph));
                 InitializeGraph_VCNL4030X01();
                 // The graph button path also sets the measurement number back to 0.
                 MeasurementNumber_VCNL4030X01 = 0;
@@ -264,7 +264,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Views
             if (ResetToDeafult_VCNL4030X01 == "true")
             {
                 GraphTimer_VCNL4030X01.Stop();
-                ((Plotter)VCNL4030X01_ALSGraphView_Plottersensor).Children.RemoveAll(typeof(LineGraph));
+                VCNL4030X01_ALSGraphView_Plottersensor.Children.RemoveAll(typeof(LineGraph));
                 InitializeGraph_VCNL4030X01();
                 MeasurementNumber_VCNL4030X01 = 0;
                 MeasurementStatus_VCNL4030X01 = false;
@@ -279,7 +279,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Views
             if (ALSGraphButton_VCNL4030X01 == "true")
             {
                 GraphTimer_VCNL4030X01.Stop();
-                ((Plotter)VCNL4030X01_ALSGraphView_Plottersensor).Children.RemoveAll(typeof(LineGraph));
+                VCNL4030X01_ALSGraphView_Plottersensor.Children.RemoveAll(typeof(LineGraph));
                 InitializeGraph_VCNL4030X01();
                 MeasurementStatus_VCNL4030X01 = false;
                 VCNL4030X01_SensorOnly_ButtonState_DatabaseManager.RemoveProximityGraphButtonState((int)VCNL4030X01_ProximityGraphButtonState_Index.ProximityGraph);
@@ -297,7 +297,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Views
                 if (CurrentALSMode_VCNL4030X01 != SelectedALSMode_VCNL4030X01)
                 {
                     GraphTimer_VCNL4030X01.Stop();
-                    ((Plotter)VCNL4030X01_ALSGraphView_Plottersensor).Children.RemoveAll(typeof(LineGraph));
+                    VCNL4030X01_ALSGraphView_Plottersensor.Children.RemoveAll(typeof(LineGraph));
                     InitializeGraph_VCNL4030X01();
                     GraphTimer_VCNL4030X01.Start();
                     MeasurementStatus_VCNL4030X01 = true;
@@ -331,14 +331,14 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Views
             if (MeasurementStatus_VCNL4030X01 == true)
             {
                 GraphTimer_VCNL4030X01.Stop();
-                ((Plotter)VCNL4030X01_ALSGraphView_Plottersensor).Children.RemoveAll(typeof(LineGraph));
+                VCNL4030X01_ALSGraphView_Plottersensor.Children.RemoveAll(typeof(LineGraph));
                 InitializeGraph_VCNL4030X01();
                 GraphTimer_VCNL4030X01.Start();
             }
             else if (MeasurementStatus_VCNL4030X01 == false)
             {
                 GraphTimer_VCNL4030X01.Stop();
-                ((Plotter)VCNL4030X01_ALSGraphView_Plottersensor).Children.RemoveAll(typeof(LineGraph));
+                VCNL4030X01_ALSGraphView_Plottersensor.Children.RemoveAll(typeof(LineGraph));
                 InitializeGraph_VCNL4030X01();
             }
         }

@@ -653,7 +653,7 @@ namespace VCNL4030X01.VCNL4030X01_SoftwareLibrary
         /// </summary>
         public ushort VCNL4030X01_GET_PS_DATA(byte Reg)
         {
-            byte Command = (byte)Reg;
+            byte Command = Reg;
             GetCurrentSlaveAddress_VCNL4030X01();
 
             ushort ReadValue;
@@ -683,7 +683,7 @@ namespace VCNL4030X01.VCNL4030X01_SoftwareLibrary
         /// </summary>
         public ushort VCNL4030X01_READ_REG(byte Reg)
         {
-            byte Command = (byte)Reg;
+            byte Command = Reg;
 
             GetCurrentSlaveAddress_VCNL4030X01();
 
