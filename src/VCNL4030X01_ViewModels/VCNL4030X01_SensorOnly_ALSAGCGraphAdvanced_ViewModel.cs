@@ -787,7 +787,6 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             string TextBoxValue;
             UInt16 mRegisterValue = 0;
             FT260.FT260_Library SoftwareLibrary = new FT260.FT260_Library();
-            VCNL4030X01_PS VCNL4030X01_ReadI2C_Function = new VCNL4030X01_PS();
 
             //Slave Address Validation
             TextBoxValue = Set_VCNL4030X01_ALSAGCGraphAdvancedView_SlaveAddress_Read_TextBox;
@@ -884,7 +883,6 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
         private void MeasurementTimerTick_VCNL4030X01(object sender, EventArgs e)
         {
             VCNL4030X01_ALS VCNL4030X01_MeasurementFunctionCalled = new VCNL4030X01_ALS();
-            FT260.FT260_Library Sensor1_FT260_Library = new FT260.FT260_Library();
             VCNL4030X01_Application_Library VCNL4030X01_Measurement_Library = new VCNL4030X01_Application_Library();
             UInt16 ALSDataRaw_Sensor1 = 0;
             float LuxLevel_Sensor1 = 0;

@@ -851,7 +851,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             // of them and is not undone by that restore.
             ResetSensor(SlaveAddress_Write_VCNL4030X01[0]);
     
-            int i = FT260Library.WriteI2C_Bus(SlaveAddress_Write_VCNL4030X01[0], RegisterAddress_Write_VCNL4030X01[0], RegisterValue_Write_VCNL4030X01);
+            FT260Library.WriteI2C_Bus(SlaveAddress_Write_VCNL4030X01[0], RegisterAddress_Write_VCNL4030X01[0], RegisterValue_Write_VCNL4030X01);
             // Blocks the UI thread for one second before the register view is re-read.
             Thread.Sleep(1000);
 
@@ -863,7 +863,6 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
         /// </summary>
         private void Execute_Set_VCNL4030X01_ReadI2C(object parameter) {
             byte[] RegisterAddress_Read_VCNL4030X01 = new byte[1];
-            byte[] RegisterValue_Read_VCNL4030X01 = new byte[2];
             byte[] SlaveAddress_Read_VCNL4030X01 = new byte[1];
 
             byte[] Index;

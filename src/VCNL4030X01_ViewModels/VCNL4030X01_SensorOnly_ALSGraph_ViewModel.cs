@@ -1088,7 +1088,6 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
         /// </summary>
         public void CheckChangeInSlaveAddress_VCNL4030X01()
         {
-            VCNL4030X01_PS _VCNL4030X01_PS_Packet = new VCNL4030X01_PS();
             FT260_Library _currentBoard_FT260_VCNL4030X01 = new FT260_Library();
 
             if (_currentBoard_FT260_VCNL4030X01.ReadI2C_Bus(0x60, 0x0E) == 0x80)

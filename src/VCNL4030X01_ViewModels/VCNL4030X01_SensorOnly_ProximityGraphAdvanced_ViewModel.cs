@@ -980,7 +980,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             ResetSensor(slaveAdd[0]);
 
             // Send to Proximity Sensor 
-            int status = Obj_FT260.WriteI2C_Bus(slaveAdd[0], buf[0], txData);
+            Obj_FT260.WriteI2C_Bus(slaveAdd[0], buf[0], txData);
 
             // Update the Register Database
             Update_RegisterDatabase_VCNL4030X01();

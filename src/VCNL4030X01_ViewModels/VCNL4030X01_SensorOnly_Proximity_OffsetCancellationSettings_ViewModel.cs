@@ -113,13 +113,13 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 // A successful parse clears any earlier error text.
                 Set_VCNL4030X01_OffsetCancellationSettingsView_ErrorMessage_PSCANC_Label = "";
             }
-            catch (FormatException F_ex)
+            catch (FormatException)
             {
                 string StrTemp_Error = "Invalid characters";
                 Set_VCNL4030X01_OffsetCancellationSettingsView_ErrorMessage_PSCANC_Label = StrTemp_Error;
                 return;
             }
-            catch (OverflowException O_ex)
+            catch (OverflowException)
             {
                 string StrTemp_Error = "Invalid characters";
                 Set_VCNL4030X01_OffsetCancellationSettingsView_ErrorMessage_PSCANC_Label = StrTemp_Error;

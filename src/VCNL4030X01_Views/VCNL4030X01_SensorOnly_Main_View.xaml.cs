@@ -3,7 +3,6 @@ using FT260.FT260_Models;
 using System;
 using System.Windows;
 using VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Models;
-using VCNL4030X01.VCNL4030X01_SoftwareLibrary;
 
 namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Views
 {
@@ -36,8 +35,6 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_Views
                 FT260EventHandler_Backup = FT260Handler
             };
             FT260_DatabaseManager.AddFT260Handler(FT260_database);
-
-            VCNL4030X01_PS vcnl4030x01_PS = new VCNL4030X01_PS();
 
             // Addresses are tried in this order and the first ID match wins, so later ones are not
             // read. If none matches, neither store is cleared or written.
