@@ -461,7 +461,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             // The value stored with the wait data depends on the integration-time group. 1T and
             // 1.5T store 1. 2T through 4T store 2. 8T stores 4.
-            double px = 1;
+            double AFWaitTime = 1;
 
             // The wait data is cleared before the add, so it holds exactly one entry: the one
             // marked "Ready" for the last integration time chosen. Only the integration-time
@@ -470,7 +470,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.AddAFWaitData(new VCNL4030X01_SensorOnly_GeneralData_Database()
             {
                 AFWaitDataReady_VCNL4030X01 = "Ready",
-                AFWaitData_VCNL4030X01 = px,
+                AFWaitData_VCNL4030X01 = AFWaitTime,
             });
 
             // The refresh runs last so the register view shows the value just written. The next
@@ -567,13 +567,13 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             VCNL4030X01_PS.VCNL4030X01_SET_PS_IT(2);
 
             // 1.5T shares wait value 1 with 1T.
-            double px = 1;
+            double AFWaitTime = 1;
 
             VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.ClearAFWaitData();
             VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.AddAFWaitData(new VCNL4030X01_SensorOnly_GeneralData_Database()
             {
                 AFWaitDataReady_VCNL4030X01 = "Ready",
-                AFWaitData_VCNL4030X01 = px,
+                AFWaitData_VCNL4030X01 = AFWaitTime,
             });
 
             Update_RegisterDatabase_VCNL4030X01();
@@ -664,13 +664,13 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             VCNL4030X01_PS.VCNL4030X01_SET_PS_IT(4);
 
             // From 2T through 4T the wait value is 2.
-            double px = 2;
+            double AFWaitTime = 2;
 
             VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.ClearAFWaitData();
             VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.AddAFWaitData(new VCNL4030X01_SensorOnly_GeneralData_Database()
             {
                 AFWaitDataReady_VCNL4030X01 = "Ready",
-                AFWaitData_VCNL4030X01 = px,
+                AFWaitData_VCNL4030X01 = AFWaitTime,
             });
 
             Update_RegisterDatabase_VCNL4030X01();
@@ -760,13 +760,13 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             // Argument 6 is the fourth step: 0, 2, 4, 6.
             VCNL4030X01_PS.VCNL4030X01_SET_PS_IT(6);
 
-            double px = 2;
+            double AFWaitTime = 2;
 
             VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.ClearAFWaitData();
             VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.AddAFWaitData(new VCNL4030X01_SensorOnly_GeneralData_Database()
             {
                 AFWaitDataReady_VCNL4030X01 = "Ready",
-                AFWaitData_VCNL4030X01 = px,
+                AFWaitData_VCNL4030X01 = AFWaitTime,
             });
 
             Update_RegisterDatabase_VCNL4030X01();
@@ -855,13 +855,13 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             // Argument 8 is the fifth step of the row.
             VCNL4030X01_PS.VCNL4030X01_SET_PS_IT(8);
 
-            double px = 2;
+            double AFWaitTime = 2;
 
             VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.ClearAFWaitData();
             VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.AddAFWaitData(new VCNL4030X01_SensorOnly_GeneralData_Database()
             {
                 AFWaitDataReady_VCNL4030X01 = "Ready",
-                AFWaitData_VCNL4030X01 = px,
+                AFWaitData_VCNL4030X01 = AFWaitTime,
             });
 
             Update_RegisterDatabase_VCNL4030X01();
@@ -950,13 +950,13 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             VCNL4030X01_PS VCNL4030X01_PS = new VCNL4030X01_PS();
             VCNL4030X01_PS.VCNL4030X01_SET_PS_IT(10);
 
-            double px = 2;
+            double AFWaitTime = 2;
 
             VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.ClearAFWaitData();
             VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.AddAFWaitData(new VCNL4030X01_SensorOnly_GeneralData_Database()
             {
                 AFWaitDataReady_VCNL4030X01 = "Ready",
-                AFWaitData_VCNL4030X01 = px,
+                AFWaitData_VCNL4030X01 = AFWaitTime,
             });
 
             Update_RegisterDatabase_VCNL4030X01();
@@ -1045,13 +1045,13 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             VCNL4030X01_PS VCNL4030X01_PS = new VCNL4030X01_PS();
             VCNL4030X01_PS.VCNL4030X01_SET_PS_IT(12);
 
-            double px = 2;
+            double AFWaitTime = 2;
 
             VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.ClearAFWaitData();
             VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.AddAFWaitData(new VCNL4030X01_SensorOnly_GeneralData_Database()
             {
                 AFWaitDataReady_VCNL4030X01 = "Ready",
-                AFWaitData_VCNL4030X01 = px,
+                AFWaitData_VCNL4030X01 = AFWaitTime,
             });
 
             Update_RegisterDatabase_VCNL4030X01();
@@ -1143,13 +1143,13 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             VCNL4030X01_PS.VCNL4030X01_SET_PS_IT(14);
 
             // 8T is the only choice that stores wait value 4.
-            double px = 4;
+            double AFWaitTime = 4;
 
             VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.ClearAFWaitData();
             VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.AddAFWaitData(new VCNL4030X01_SensorOnly_GeneralData_Database()
             {
                 AFWaitDataReady_VCNL4030X01 = "Ready",
-                AFWaitData_VCNL4030X01 = px,
+                AFWaitData_VCNL4030X01 = AFWaitTime,
             });
 
             Update_RegisterDatabase_VCNL4030X01();
