@@ -94,13 +94,13 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
         private void Execute_Set_VCNL4030X01_PSCANC(object parameter)
         {
             CheckChangeInSlaveAddress_VCNL4030X01();
-            string strHex = "00";
-            UInt16 u16Hex = 00;
-            strHex = Set_VCNL4030X01_OffsetCancellationSettingsView_PSCANC;
+            string PSCANC_String = "00";
+            UInt16 PSCANC = 00;
+            PSCANC_String = Set_VCNL4030X01_OffsetCancellationSettingsView_PSCANC;
             // Null or empty input is taken as 0, and the box is updated to show that value.
-            if (string.IsNullOrEmpty(strHex))
+            if (string.IsNullOrEmpty(PSCANC_String))
             {
-                strHex = "0";
+                PSCANC_String = "0";
                 Set_VCNL4030X01_OffsetCancellationSettingsView_PSCANC = "0";
             }
             try
@@ -109,7 +109,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 // Leading and trailing spaces are accepted. "1A" gives FormatException, while
                 // "70000" and "-1" give OverflowException. Either way the method returns before
                 // anything is written to the sensor or the store.
-                u16Hex = UInt16.Parse(strHex);
+                PSCANC = UInt16.Parse(PSCANC_String);
                 // A successful parse clears any earlier error text.
                 Set_VCNL4030X01_OffsetCancellationSettingsView_ErrorMessage_PSCANC_Label = "";
             }
@@ -127,7 +127,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             }
             VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS VCNL4030X01_API_PS;
             VCNL4030X01_API_PS = new VCNL4030X01.VCNL4030X01_SoftwareLibrary.VCNL4030X01_PS();
-            VCNL4030X01_API_PS.VCNL4030X01_SET_PS_CANC(u16Hex);
+            VCNL4030X01_API_PS.VCNL4030X01_SET_PS_CANC(PSCANC);
 
             
             // The store is cleared before the add, so it always holds exactly one row, the row the
@@ -136,7 +136,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             VCNL4030X01_SensorOnly_GeneralData_DatabaseManager.AddPSCANCData(new VCNL4030X01_SensorOnly_GeneralData_Database
             {
                 ProxDataReady_VCNL4030X01 = "Ready",
-                ProxDataSensor_VCNL4030X01 = u16Hex
+                ProxDataSensor_VCNL4030X01 = PSCANC
             });
 
             // Rereads the sensor so the register table shows the new PS_CANC value.
