@@ -537,7 +537,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             VCNL4030X01_Application_Library VCNL4030X01_Application_Get = new VCNL4030X01_Application_Library();
             ushort ALSDATA_VCNL4030X01 = 0;
             ushort WhiteDATA_VCNL4030X01 = 0;
-            ushort BoardConnection_VCNL4030X01 = 1;
+            ushort Status_GPIO = 1;
             float ALSIlluminance_VCNL4030X01 = 0;
             float ALSSensitivity_VCNL4030X01 = 0;
 
@@ -632,12 +632,12 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             Set_VCNL4030X01_ALSGraphView_ALSSensitivity = "Sensitivity : " + ALSSensitivity_VCNL4030X01.ToString("0.000") + " Lux/Count";
             // GPIOB 0 paints the background red and 1 clears it. Any other value leaves the
             // background unchanged.
-            BoardConnection_VCNL4030X01 = FT260.ReadGPIOB();
-            if (BoardConnection_VCNL4030X01  == 0x00)
+            Status_GPIO = FT260.ReadGPIOB();
+            if (Status_GPIO  == 0x00)
             {
                 Set_VCNL4030X01_ALSGraphView_Background = "Red";
             }
-            else if (BoardConnection_VCNL4030X01 == 0x01)
+            else if (Status_GPIO == 0x01)
             {
                 Set_VCNL4030X01_ALSGraphView_Background = "Transparent";
             }

@@ -1103,7 +1103,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
         private void MeasurementTimerTick_VCNL4030X01(object sender, EventArgs e)
         {
             // Proxmity Sensor 
-            ushort readResult = 1;
+            ushort Status_GPIO = 1;
             ushort PS_Data_Sensor1 = 0;
             ushort PS_Data_Sensor2 = 0;
             ushort PS_Data_Sensor3 = 0;
@@ -1316,14 +1316,14 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             Set_VCNL4030X01_ProximityGraphAdvancedView_PSDATA_IRED3 = "PSDATA_IRED3 : " + PS_Data_Sensor3.ToString("D") + " Count";
 
             // Display Proximity Sensor INT
-            readResult = Obj_FT260.ReadGPIOB();
+            Status_GPIO = Obj_FT260.ReadGPIOB();
             // A 0 on GPIOB turns the INT indicator red, and a 1 clears it. Any other value leaves
             // the highlight unchanged.
-            if (readResult == 0)
+            if (Status_GPIO == 0)
             {
                 Set_VCNL4030X01_ProximityGraphAdvancedView_Background = "Red";
             }
-            else if (readResult == 1)
+            else if (Status_GPIO == 1)
             {
                 Set_VCNL4030X01_ProximityGraphAdvancedView_Background = "Transparent";
             }

@@ -996,7 +996,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             ushort PS_DATA_IRED3 = 0;
 
             // Check IO Expander values
-            ushort IO_Expander_Value = 1;
+            ushort Status_GPIO = 1;
 
             // These getters run on every tick, so changes made on other tabs during a measurement
             // take effect on the next tick, including a new timer interval.
@@ -1347,13 +1347,13 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             // ReadGPIOB runs on every tick. 0 turns the graph background red, 1 transparent, and
             // any other value leaves it as it was.
-            IO_Expander_Value = FT260_Library.ReadGPIOB();
+            Status_GPIO = FT260_Library.ReadGPIOB();
 
-            if (IO_Expander_Value == 0)
+            if (Status_GPIO == 0)
             {
                 this.Set_VCNL4030X01_ProximityGraphView_Background = "Red";
             }
-            else if (IO_Expander_Value == 1)
+            else if (Status_GPIO == 1)
             {
                 this.Set_VCNL4030X01_ProximityGraphView_Background = "Transparent";
             }
