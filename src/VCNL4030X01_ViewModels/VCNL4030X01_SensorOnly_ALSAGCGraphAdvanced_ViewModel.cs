@@ -648,7 +648,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             byte[] mBuffer = new byte[2];
             byte[] mSlaveAddress = new byte[1];
 
-            byte[] temp;
+            byte[] TextBoxBytes;
             string TextBoxValue;
 
             FT260.FT260_Library SoftwareLibrary = new FT260.FT260_Library();
@@ -674,7 +674,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 Set_VCNL4030X01_ALSAGCGraphAdvancedView_ErrorMessage_WriteI2C_LabelWidth = 0;
                 // StringToByteArrayFastest reports bad hex by setting ErrorMessageWriteI2C, which
                 // is why the check follows the call.
-                temp = StringToByteArrayFastest(TextBoxValue);
+                TextBoxBytes = StringToByteArrayFastest(TextBoxValue);
 
                 //Check for invalid Hex characters
                 if (ErrorMessageWriteI2C == "Invalid characters")
@@ -683,7 +683,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                     Set_VCNL4030X01_ALSAGCGraphAdvancedView_ErrorMessage_WriteI2C_Label = ErrorMessageWriteI2C;
                 }
 
-                mSlaveAddress[0] = temp[0];
+                mSlaveAddress[0] = TextBoxBytes[0];
             }
 
             //Command Code Validation
@@ -701,7 +701,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             }
             else
             {
-                temp = StringToByteArrayFastest(TextBoxValue);
+                TextBoxBytes = StringToByteArrayFastest(TextBoxValue);
 
                 //Check for invalid Hex characters
                 if (ErrorMessageWriteI2C == "Invalid characters")
@@ -710,7 +710,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                     Set_VCNL4030X01_ALSAGCGraphAdvancedView_ErrorMessage_WriteI2C_Label = ErrorMessageWriteI2C;
                 }
 
-                mCommandCode[0] = temp[0];
+                mCommandCode[0] = TextBoxBytes[0];
             }
 
             //Low Byte Register Value Validation
@@ -728,7 +728,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             }
             else
             {
-                temp = StringToByteArrayFastest(TextBoxValue);
+                TextBoxBytes = StringToByteArrayFastest(TextBoxValue);
 
                 //Check for invalid Hex characters
                 if (ErrorMessageWriteI2C == "Invalid characters")
@@ -737,7 +737,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                     Set_VCNL4030X01_ALSAGCGraphAdvancedView_ErrorMessage_WriteI2C_Label = ErrorMessageWriteI2C;
                 }
 
-                mBuffer[0] = temp[0];
+                mBuffer[0] = TextBoxBytes[0];
             }
 
             //High Byte Register Value Validation
@@ -755,7 +755,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             }
             else
             {
-                temp = StringToByteArrayFastest(TextBoxValue);
+                TextBoxBytes = StringToByteArrayFastest(TextBoxValue);
 
                 //Check for invalid Hex characters
                 if (ErrorMessageWriteI2C == "Invalid characters")
@@ -764,7 +764,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                     Set_VCNL4030X01_ALSAGCGraphAdvancedView_ErrorMessage_WriteI2C_Label = ErrorMessageWriteI2C;
                 }
 
-                mBuffer[1] = temp[0];
+                mBuffer[1] = TextBoxBytes[0];
             }
 
             // mBuffer[0] is the low byte and mBuffer[1] the high byte, the same order ResetSensor
@@ -783,7 +783,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             byte[] mBuffer = new byte[2];
             byte[] mSlaveAddress = new byte[1];
 
-            byte[] temp;
+            byte[] TextBoxBytes;
             string TextBoxValue;
             UInt16 mRegisterValue = 0;
             FT260.FT260_Library SoftwareLibrary = new FT260.FT260_Library();
@@ -807,7 +807,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 // sets it.
                 ErrorMessageReadI2C = "";
                 Set_VCNL4030X01_ALSAGCGraphAdvancedView_ErrorMessage_ReadI2C_LabelWidth = 0;
-                temp = StringToByteArrayFastest(TextBoxValue);
+                TextBoxBytes = StringToByteArrayFastest(TextBoxValue);
 
                 //Check for invalid Hex characters
                 if (ErrorMessageReadI2C == "Invalid characters")
@@ -816,7 +816,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                     Set_VCNL4030X01_ALSAGCGraphAdvancedView_ErrorMessage_ReadI2C_Label = ErrorMessageReadI2C;
                 }
 
-                mSlaveAddress[0] = temp[0];
+                mSlaveAddress[0] = TextBoxBytes[0];
             }
 
             //Command Code Validation
@@ -834,7 +834,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             }
             else
             {
-                temp = StringToByteArrayFastest(TextBoxValue);
+                TextBoxBytes = StringToByteArrayFastest(TextBoxValue);
 
                 //Check for invalid Hex characters
                 if (ErrorMessageReadI2C == "Invalid characters")
@@ -843,7 +843,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                     Set_VCNL4030X01_ALSAGCGraphAdvancedView_ErrorMessage_ReadI2C_Label = ErrorMessageReadI2C;
                 }
 
-                mCommandCode[0] = temp[0];
+                mCommandCode[0] = TextBoxBytes[0];
             }
 
             mRegisterValue = SoftwareLibrary.ReadI2C_Bus(mSlaveAddress[0], mCommandCode[0]);

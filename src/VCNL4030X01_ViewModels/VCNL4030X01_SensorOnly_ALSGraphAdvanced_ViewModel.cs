@@ -713,22 +713,22 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             byte[] RegisterValue_Write_VCNL4030X01 = new byte[2];
             byte[] SlaveAddress_Write_VCNL4030X01 = new byte[1];
 
-            byte[] Index;
-            string Value;
+            byte[] TextBoxBytes;
+            string TextBoxValue;
 
             // SlaveAddress_Write_VCNL4030X01
 
             FT260.FT260_Library FT260Library = new FT260.FT260_Library();
 
-            Value = Set_VCNL4030X01_ALSGraphAdvancedView_SlaveAddress_Write_TextBox;
+            TextBoxValue = Set_VCNL4030X01_ALSGraphAdvancedView_SlaveAddress_Write_TextBox;
 
-            if (Value == "")
+            if (TextBoxValue == "")
             {
-                Value = "60";
+                TextBoxValue = "60";
                 Set_VCNL4030X01_ALSGraphAdvancedView_SlaveAddress_Write_TextBox = "60";
             }
 
-            if (Value.Length != 2)
+            if (TextBoxValue.Length != 2)
             {
                 ErrorMessageWriteI2C = "Invalid characters";
 
@@ -742,7 +742,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 ErrorMessageWriteI2C = "";
                 Set_VCNL4030X01_ALSGraphAdvancedView_ErrorMessage_WriteI2C_LabelWidth = 0;
 
-                Index = StringToByteArrayFastest(Value);
+                TextBoxBytes = StringToByteArrayFastest(TextBoxValue);
 
                 if (ErrorMessageWriteI2C == "Invalid characters")
                 {
@@ -750,19 +750,19 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                     Set_VCNL4030X01_ALSGraphAdvancedView_ErrorMessage_WriteI2C_Label = ErrorMessageWriteI2C;
                 }                  
 
-                SlaveAddress_Write_VCNL4030X01[0] = Index[0];
+                SlaveAddress_Write_VCNL4030X01[0] = TextBoxBytes[0];
             }
 
             // RegisterAddress_Write_VCNL4030X01
 
-            Value = Set_VCNL4030X01_ALSGraphAdvancedView_CommandCode_Write_TextBox;
+            TextBoxValue = Set_VCNL4030X01_ALSGraphAdvancedView_CommandCode_Write_TextBox;
 
-            if (Value == "")
+            if (TextBoxValue == "")
             {
-                Value = "00";
+                TextBoxValue = "00";
                 Set_VCNL4030X01_ALSGraphAdvancedView_CommandCode_Write_TextBox = "00";
             }
-            if (Value.Length != 2)
+            if (TextBoxValue.Length != 2)
             {
                 ErrorMessageWriteI2C = "Invalid characters";
 
@@ -771,7 +771,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             }
             else
             {
-                Index = StringToByteArrayFastest(Value);
+                TextBoxBytes = StringToByteArrayFastest(TextBoxValue);
 
                 if (ErrorMessageWriteI2C == "Invalid characters")
                 {
@@ -779,21 +779,21 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                     Set_VCNL4030X01_ALSGraphAdvancedView_ErrorMessage_WriteI2C_Label = ErrorMessageWriteI2C;
                 }
                     
-                RegisterAddress_Write_VCNL4030X01[0] = Index[0];
+                RegisterAddress_Write_VCNL4030X01[0] = TextBoxBytes[0];
             }
 
             // RegisterValue_Write_VCNL4030X01
 
             // LowByte
 
-            Value = Set_VCNL4030X01_ALSGraphAdvancedView_RegisterValue_LowByte_Write_TextBox;
+            TextBoxValue = Set_VCNL4030X01_ALSGraphAdvancedView_RegisterValue_LowByte_Write_TextBox;
 
-            if (Value == "")
+            if (TextBoxValue == "")
             {
-                Value = "00";
+                TextBoxValue = "00";
                 Set_VCNL4030X01_ALSGraphAdvancedView_RegisterValue_LowByte_Write_TextBox = "00";
             }
-            if (Value.Length != 2)
+            if (TextBoxValue.Length != 2)
             {
                 ErrorMessageWriteI2C = "Invalid characters";
 
@@ -802,7 +802,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             }
             else
             {
-                Index = StringToByteArrayFastest(Value);
+                TextBoxBytes = StringToByteArrayFastest(TextBoxValue);
 
                 if (ErrorMessageWriteI2C == "Invalid characters")
                 {
@@ -812,19 +812,19 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
                 // The low byte box goes to index 0 and the high byte box to index 1. This is the
                 // same order ResetSensor uses, where 0x1234 is sent as 0x34 then 0x12.
-                RegisterValue_Write_VCNL4030X01[0] = Index[0];
+                RegisterValue_Write_VCNL4030X01[0] = TextBoxBytes[0];
             }
 
             // HighByte
 
-            Value = Set_VCNL4030X01_ALSGraphAdvancedView_RegisterValue_HighByte_Write_TextBox;
+            TextBoxValue = Set_VCNL4030X01_ALSGraphAdvancedView_RegisterValue_HighByte_Write_TextBox;
 
-            if (Value == "")
+            if (TextBoxValue == "")
             {
-                Value = "00";
+                TextBoxValue = "00";
                 Set_VCNL4030X01_ALSGraphAdvancedView_RegisterValue_HighByte_Write_TextBox = "00";
             }
-            if (Value.Length != 2)
+            if (TextBoxValue.Length != 2)
             {
                 ErrorMessageWriteI2C = "Invalid characters";
 
@@ -833,7 +833,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             }
             else
             {
-                Index = StringToByteArrayFastest(Value);
+                TextBoxBytes = StringToByteArrayFastest(TextBoxValue);
 
                 if (ErrorMessageWriteI2C == "Invalid characters")
                 {
@@ -841,7 +841,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                     Set_VCNL4030X01_ALSGraphAdvancedView_ErrorMessage_WriteI2C_Label = ErrorMessageWriteI2C;
                 } 
                     
-                RegisterValue_Write_VCNL4030X01[1] = Index[0];
+                RegisterValue_Write_VCNL4030X01[1] = TextBoxBytes[0];
             }
 
             if (ErrorMessageWriteI2C != "")
@@ -865,8 +865,8 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             byte[] RegisterAddress_Read_VCNL4030X01 = new byte[1];
             byte[] SlaveAddress_Read_VCNL4030X01 = new byte[1];
 
-            byte[] Index;
-            string Value;
+            byte[] TextBoxBytes;
+            string TextBoxValue;
 
             ushort RegisterValue = 0;
 
@@ -879,14 +879,14 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
             // SlaveAddress_Read_VCNL4030X01
 
-            Value = Set_VCNL4030X01_ALSGraphAdvancedView_SlaveAddress_Read_TextBox;
+            TextBoxValue = Set_VCNL4030X01_ALSGraphAdvancedView_SlaveAddress_Read_TextBox;
 
-            if (Value == "")
+            if (TextBoxValue == "")
             {
-                Value = "60";
+                TextBoxValue = "60";
                 Set_VCNL4030X01_ALSGraphAdvancedView_SlaveAddress_Read_TextBox = "60";
             }
-            if (Value.Length != 2)
+            if (TextBoxValue.Length != 2)
             {
                 ErrorMessageReadI2C = "Invalid characters";
 
@@ -898,7 +898,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 ErrorMessageReadI2C = "";
                 Set_VCNL4030X01_ALSGraphAdvancedView_ErrorMessage_ReadI2C_LabelWidth = 0;
 
-                Index = StringToByteArrayFastest(Value);
+                TextBoxBytes = StringToByteArrayFastest(TextBoxValue);
 
                 if (ErrorMessageReadI2C == "Invalid characters")
                 {
@@ -906,19 +906,19 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                     Set_VCNL4030X01_ALSGraphAdvancedView_ErrorMessage_ReadI2C_Label = ErrorMessageReadI2C;
                 } 
                     
-                SlaveAddress_Read_VCNL4030X01[0] = Index[0];
+                SlaveAddress_Read_VCNL4030X01[0] = TextBoxBytes[0];
             }
 
             // RegisterAddress_Read_VCNL4030X01
 
-            Value = Set_VCNL4030X01_ALSGraphAdvancedView_CommandCode_Read_TextBox;
+            TextBoxValue = Set_VCNL4030X01_ALSGraphAdvancedView_CommandCode_Read_TextBox;
 
-            if (Value == "")
+            if (TextBoxValue == "")
             {
-                Value = "00";
+                TextBoxValue = "00";
                 Set_VCNL4030X01_ALSGraphAdvancedView_CommandCode_Read_TextBox = "00";
             }
-            if (Value.Length != 2)
+            if (TextBoxValue.Length != 2)
             {
                 ErrorMessageReadI2C = "Invalid characters";
 
@@ -927,7 +927,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             }
             else
             {
-                Index = StringToByteArrayFastest(Value);
+                TextBoxBytes = StringToByteArrayFastest(TextBoxValue);
 
                 if (ErrorMessageReadI2C == "Invalid characters")
                 {
@@ -935,7 +935,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                     Set_VCNL4030X01_ALSGraphAdvancedView_ErrorMessage_ReadI2C_Label = ErrorMessageReadI2C;
                 } 
                     
-                RegisterAddress_Read_VCNL4030X01[0] = Index[0];
+                RegisterAddress_Read_VCNL4030X01[0] = TextBoxBytes[0];
             }
 
             // RegisterValue_Read_VCNL4030X01

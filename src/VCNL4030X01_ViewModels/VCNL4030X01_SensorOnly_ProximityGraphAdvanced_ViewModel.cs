@@ -843,25 +843,25 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             byte[] buf = new byte[1];
             byte[] txData = new byte[2];
             byte[] slaveAdd = new byte[1];
-            byte[] slaveAdd_Hex;
-            string slaveAdd_String;
+            byte[] TextBoxBytes;
+            string TextBoxValue;
 
             // Declaration for Calling other classes
             FT260.FT260_Library Obj_FT260 = new FT260.FT260_Library();
 
             // StringToByteArray_TextBox_Slave_Address
-            slaveAdd_String = Set_VCNL4030X01_ProximityGraphAdvancedView_SlaveAddress_Write_TextBox;
+            TextBoxValue = Set_VCNL4030X01_ProximityGraphAdvancedView_SlaveAddress_Write_TextBox;
 
-            if (slaveAdd_String == "")
+            if (TextBoxValue == "")
             {
-                slaveAdd_String = "60";
+                TextBoxValue = "60";
                 Set_VCNL4030X01_ProximityGraphAdvancedView_SlaveAddress_Write_TextBox = "60";
             }
 
             // StringToByteArrayFastest inspects only characters 0 and 1, so the length must be
             // exactly 2 before it is called. This check also keeps it from indexing a
             // one-character string.
-            if (slaveAdd_String.Length != 2)
+            if (TextBoxValue.Length != 2)
             {
                 ErrorMessageWriteI2C = "Invalid characters";
                 Set_VCNL4030X01_ProximityGraphAdvancedView_ErrorMessage_WriteI2C_LabelWidth = 120;
@@ -874,7 +874,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 // it again by setting the width to 0.
                 ErrorMessageWriteI2C = "";
                 Set_VCNL4030X01_ProximityGraphAdvancedView_ErrorMessage_WriteI2C_LabelWidth = 0;
-                slaveAdd_Hex = StringToByteArrayFastest(slaveAdd_String);
+                TextBoxBytes = StringToByteArrayFastest(TextBoxValue);
 
                 // StringToByteArrayFastest reports non-hex characters by setting
                 // ErrorMessageWriteI2C rather than by its return value, so the field is checked
@@ -885,18 +885,18 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                     Set_VCNL4030X01_ProximityGraphAdvancedView_ErrorMessage_WriteI2C_Label = ErrorMessageWriteI2C;
                 }
 
-                slaveAdd[0] = slaveAdd_Hex[0];
+                slaveAdd[0] = TextBoxBytes[0];
             }
 
             // StringToByteArray_TextBox_Command_Code
-            slaveAdd_String = Set_VCNL4030X01_ProximityGraphAdvancedView_CommandCode_Write_TextBox;
-            if (slaveAdd_String == "")
+            TextBoxValue = Set_VCNL4030X01_ProximityGraphAdvancedView_CommandCode_Write_TextBox;
+            if (TextBoxValue == "")
             {
-                slaveAdd_String = "00";
+                TextBoxValue = "00";
                 Set_VCNL4030X01_ProximityGraphAdvancedView_CommandCode_Write_TextBox = "00";
             }
 
-            if (slaveAdd_String.Length != 2)
+            if (TextBoxValue.Length != 2)
             {
                 ErrorMessageWriteI2C = "Invalid characters";
                 Set_VCNL4030X01_ProximityGraphAdvancedView_ErrorMessage_WriteI2C_LabelWidth = 120;
@@ -904,7 +904,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             }
             else
             {
-                slaveAdd_Hex = StringToByteArrayFastest(slaveAdd_String);
+                TextBoxBytes = StringToByteArrayFastest(TextBoxValue);
 
                 if (ErrorMessageWriteI2C == "Invalid characters")
                 {
@@ -912,18 +912,18 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                     Set_VCNL4030X01_ProximityGraphAdvancedView_ErrorMessage_WriteI2C_Label = ErrorMessageWriteI2C;
                 }
 
-                buf[0] = slaveAdd_Hex[0];
+                buf[0] = TextBoxBytes[0];
             }
 
             // StringToByteArray_TextBox_Register_Value_Low_Byte
-            slaveAdd_String = Set_VCNL4030X01_ProximityGraphAdvancedView_RegisterValue_LowByte_Write_TextBox;
-            if (slaveAdd_String == "")
+            TextBoxValue = Set_VCNL4030X01_ProximityGraphAdvancedView_RegisterValue_LowByte_Write_TextBox;
+            if (TextBoxValue == "")
             {
-                slaveAdd_String = "00";
+                TextBoxValue = "00";
                 Set_VCNL4030X01_ProximityGraphAdvancedView_RegisterValue_LowByte_Write_TextBox = "00";
             }
 
-            if (slaveAdd_String.Length != 2)
+            if (TextBoxValue.Length != 2)
             {
                 ErrorMessageWriteI2C = "Invalid characters";
                 Set_VCNL4030X01_ProximityGraphAdvancedView_ErrorMessage_WriteI2C_LabelWidth = 120;
@@ -931,7 +931,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             }
             else
             {
-                slaveAdd_Hex = StringToByteArrayFastest(slaveAdd_String);
+                TextBoxBytes = StringToByteArrayFastest(TextBoxValue);
 
                 if (ErrorMessageWriteI2C == "Invalid characters")
                 {
@@ -941,18 +941,18 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
 
                 // The low byte goes first in the payload and the high byte second. ResetSensor
                 // uses the same order when it splits a 16-bit value.
-                txData[0] = slaveAdd_Hex[0];
+                txData[0] = TextBoxBytes[0];
             }
 
             // StringToByteArray_TextBox_Register_Value_High_Byte
-            slaveAdd_String = Set_VCNL4030X01_ProximityGraphAdvancedView_RegisterValue_HighByte_Write_TextBox;
-            if (slaveAdd_String == "")
+            TextBoxValue = Set_VCNL4030X01_ProximityGraphAdvancedView_RegisterValue_HighByte_Write_TextBox;
+            if (TextBoxValue == "")
             {
-                slaveAdd_String = "00";
+                TextBoxValue = "00";
                 Set_VCNL4030X01_ProximityGraphAdvancedView_RegisterValue_HighByte_Write_TextBox = "00";
             }
 
-            if (slaveAdd_String.Length != 2)
+            if (TextBoxValue.Length != 2)
             {
                 ErrorMessageWriteI2C = "Invalid characters";
                 Set_VCNL4030X01_ProximityGraphAdvancedView_ErrorMessage_WriteI2C_LabelWidth = 120;
@@ -960,7 +960,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             }
             else
             {
-                slaveAdd_Hex = StringToByteArrayFastest(slaveAdd_String);
+                TextBoxBytes = StringToByteArrayFastest(TextBoxValue);
 
                 if (ErrorMessageWriteI2C == "Invalid characters")
                 {
@@ -968,7 +968,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                     Set_VCNL4030X01_ProximityGraphAdvancedView_ErrorMessage_WriteI2C_Label = ErrorMessageWriteI2C;
                 }
 
-                txData[1] = slaveAdd_Hex[0];
+                txData[1] = TextBoxBytes[0];
             }
 
             // Reset Sensor 
@@ -995,8 +995,8 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             byte[] buf = new byte[1];
             byte[] txData = new byte[2];
             byte[] slaveAdd = new byte[1];
-            byte[] slaveAdd_Hex;
-            string slaveAdd_String;
+            byte[] TextBoxBytes;
+            string TextBoxValue;
             ushort readData_out = 0;
 
             // Declaration for Calling other classes
@@ -1004,14 +1004,14 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             VCNL4030X01_PS objPS_VCNL4030X01 = new VCNL4030X01_PS();
 
             // StringToByteArray_TextBox_Slave_Address
-            slaveAdd_String = Set_VCNL4030X01_ProximityGraphAdvancedView_SlaveAddress_Read_TextBox;
-            if (slaveAdd_String == "")
+            TextBoxValue = Set_VCNL4030X01_ProximityGraphAdvancedView_SlaveAddress_Read_TextBox;
+            if (TextBoxValue == "")
             {
-                slaveAdd_String = "60";
+                TextBoxValue = "60";
                 Set_VCNL4030X01_ProximityGraphAdvancedView_SlaveAddress_Read_TextBox = "60";
             }
 
-            if (slaveAdd_String.Length != 2)
+            if (TextBoxValue.Length != 2)
             {
                 ErrorMessageReadI2C = "Invalid characters";
                 Set_VCNL4030X01_ProximityGraphAdvancedView_ErrorMessage_ReadI2C_LabelWidth = 120;
@@ -1023,7 +1023,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 // code error stays shown until the next read with a valid address.
                 ErrorMessageReadI2C = "";
                 Set_VCNL4030X01_ProximityGraphAdvancedView_ErrorMessage_ReadI2C_LabelWidth = 0;
-                slaveAdd_Hex = StringToByteArrayFastest(slaveAdd_String);
+                TextBoxBytes = StringToByteArrayFastest(TextBoxValue);
 
                 if (ErrorMessageReadI2C == "Invalid characters")
                 {
@@ -1031,18 +1031,18 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                     Set_VCNL4030X01_ProximityGraphAdvancedView_ErrorMessage_ReadI2C_Label = ErrorMessageReadI2C;
                 }
 
-                slaveAdd[0] = slaveAdd_Hex[0];
+                slaveAdd[0] = TextBoxBytes[0];
             }
 
             // StringToByteArray_TextBox_Command_Code
-            slaveAdd_String = Set_VCNL4030X01_ProximityGraphAdvancedView_CommandCode_Read_TextBox;
-            if (slaveAdd_String == "")
+            TextBoxValue = Set_VCNL4030X01_ProximityGraphAdvancedView_CommandCode_Read_TextBox;
+            if (TextBoxValue == "")
             {
-                slaveAdd_String = "00";
+                TextBoxValue = "00";
                 Set_VCNL4030X01_ProximityGraphAdvancedView_CommandCode_Read_TextBox = "00";
             }
 
-            if (slaveAdd_String.Length != 2)
+            if (TextBoxValue.Length != 2)
             {
                 ErrorMessageReadI2C = "Invalid characters";
                 Set_VCNL4030X01_ProximityGraphAdvancedView_ErrorMessage_ReadI2C_LabelWidth = 120;
@@ -1050,7 +1050,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             }
             else
             {
-                slaveAdd_Hex = StringToByteArrayFastest(slaveAdd_String);
+                TextBoxBytes = StringToByteArrayFastest(TextBoxValue);
 
                 if (ErrorMessageReadI2C == "Invalid characters")
                 {
@@ -1058,7 +1058,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                     Set_VCNL4030X01_ProximityGraphAdvancedView_ErrorMessage_ReadI2C_Label = ErrorMessageReadI2C;
                 }
 
-                buf[0] = slaveAdd_Hex[0];
+                buf[0] = TextBoxBytes[0];
             }
 
             // Send to Proximity Sensor and get readback
@@ -1938,7 +1938,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
         public byte[] StringToByteArrayFastest(string hex)
         {
             // Declaration
-            char[] slaveAdd_Hex = hex.ToCharArray();
+            char[] TextBoxBytes = hex.ToCharArray();
 
             if (hex.Length % 2 == 1)
             {
@@ -1946,13 +1946,13 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                 ErrorMessageReadI2C = "Invalid characters";
             }
             // First character is not a hex digit - return error
-            else if ((slaveAdd_Hex[0] != '0') & (slaveAdd_Hex[0] != '1') & (slaveAdd_Hex[0] != '2') & (slaveAdd_Hex[0] != '3') & (slaveAdd_Hex[0] != '4') & (slaveAdd_Hex[0] != '5') & (slaveAdd_Hex[0] != '6') & (slaveAdd_Hex[0] != '7') & (slaveAdd_Hex[0] != '8') & (slaveAdd_Hex[0] != '9') & (slaveAdd_Hex[0] != 'a') & (slaveAdd_Hex[0] != 'b') & (slaveAdd_Hex[0] != 'c') & (slaveAdd_Hex[0] != 'd') & (slaveAdd_Hex[0] != 'e') & (slaveAdd_Hex[0] != 'f') & (slaveAdd_Hex[0] != 'A') & (slaveAdd_Hex[0] != 'B') & (slaveAdd_Hex[0] != 'C') & (slaveAdd_Hex[0] != 'D') & (slaveAdd_Hex[0] != 'E') & (slaveAdd_Hex[0] != 'F'))
+            else if ((TextBoxBytes[0] != '0') & (TextBoxBytes[0] != '1') & (TextBoxBytes[0] != '2') & (TextBoxBytes[0] != '3') & (TextBoxBytes[0] != '4') & (TextBoxBytes[0] != '5') & (TextBoxBytes[0] != '6') & (TextBoxBytes[0] != '7') & (TextBoxBytes[0] != '8') & (TextBoxBytes[0] != '9') & (TextBoxBytes[0] != 'a') & (TextBoxBytes[0] != 'b') & (TextBoxBytes[0] != 'c') & (TextBoxBytes[0] != 'd') & (TextBoxBytes[0] != 'e') & (TextBoxBytes[0] != 'f') & (TextBoxBytes[0] != 'A') & (TextBoxBytes[0] != 'B') & (TextBoxBytes[0] != 'C') & (TextBoxBytes[0] != 'D') & (TextBoxBytes[0] != 'E') & (TextBoxBytes[0] != 'F'))
             {
                 ErrorMessageWriteI2C = "Invalid characters";
                 ErrorMessageReadI2C = "Invalid characters";
             }
             // Second character is not a hex digit - return error
-            else if ((slaveAdd_Hex[1] != '0') & (slaveAdd_Hex[1] != '1') & (slaveAdd_Hex[1] != '2') & (slaveAdd_Hex[1] != '3') & (slaveAdd_Hex[1] != '4') & (slaveAdd_Hex[1] != '5') & (slaveAdd_Hex[1] != '6') & (slaveAdd_Hex[1] != '7') & (slaveAdd_Hex[1] != '8') & (slaveAdd_Hex[1] != '9') & (slaveAdd_Hex[1] != 'a') & (slaveAdd_Hex[1] != 'b') & (slaveAdd_Hex[1] != 'c') & (slaveAdd_Hex[1] != 'd') & (slaveAdd_Hex[1] != 'e') & (slaveAdd_Hex[1] != 'f') & (slaveAdd_Hex[1] != 'A') & (slaveAdd_Hex[1] != 'B') & (slaveAdd_Hex[1] != 'C') & (slaveAdd_Hex[1] != 'D') & (slaveAdd_Hex[1] != 'E') & (slaveAdd_Hex[1] != 'F'))
+            else if ((TextBoxBytes[1] != '0') & (TextBoxBytes[1] != '1') & (TextBoxBytes[1] != '2') & (TextBoxBytes[1] != '3') & (TextBoxBytes[1] != '4') & (TextBoxBytes[1] != '5') & (TextBoxBytes[1] != '6') & (TextBoxBytes[1] != '7') & (TextBoxBytes[1] != '8') & (TextBoxBytes[1] != '9') & (TextBoxBytes[1] != 'a') & (TextBoxBytes[1] != 'b') & (TextBoxBytes[1] != 'c') & (TextBoxBytes[1] != 'd') & (TextBoxBytes[1] != 'e') & (TextBoxBytes[1] != 'f') & (TextBoxBytes[1] != 'A') & (TextBoxBytes[1] != 'B') & (TextBoxBytes[1] != 'C') & (TextBoxBytes[1] != 'D') & (TextBoxBytes[1] != 'E') & (TextBoxBytes[1] != 'F'))
             {
                 ErrorMessageWriteI2C = "Invalid characters";
                 ErrorMessageReadI2C = "Invalid characters";
