@@ -525,12 +525,12 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             SensorData_VCNL4030X01_Temp = RegisterValue_VCNL4030X01[7].RegisterValue;
             buffer_VCNL4030X01[0] = (byte)(SensorData_VCNL4030X01_Temp & 0x00FF);
             buffer_VCNL4030X01[1] = (byte)(SensorData_VCNL4030X01_Temp >> 8);
-            FT260_Temp.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, 0x02, buffer_VCNL4030X01);
+            FT260_Temp.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, 0x01, buffer_VCNL4030X01);
 
             SensorData_VCNL4030X01_Temp = RegisterValue_VCNL4030X01[8].RegisterValue;
             buffer_VCNL4030X01[0] = (byte)(SensorData_VCNL4030X01_Temp & 0x00FF);
             buffer_VCNL4030X01[1] = (byte)(SensorData_VCNL4030X01_Temp >> 8);
-            FT260_Temp.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, 0x01, buffer_VCNL4030X01);
+            FT260_Temp.WriteI2C_Bus(SelectedChannel_SlaveAddress_VCNL4030X01, 0x02, buffer_VCNL4030X01);
         }
     }
 }

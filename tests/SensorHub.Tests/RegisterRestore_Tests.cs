@@ -16,6 +16,7 @@ namespace SensorHub.Tests
         {
             new object[] { (Func<ICommand>)(() => new VCNL4030X01_SensorOnly_Proximity_SunlightCancellationSettings_ViewModel().Set_VCNL4030X01_PSSC_EN) },
             new object[] { (Func<ICommand>)(() => new VCNL4030X01_SensorOnly_ALS_MeasurementRateSettings_ViewModel().Set_VCNL4030X01_ALSIT_100ms) },
+            new object[] { (Func<ICommand>)(() => new VCNL4030X01_SensorOnly_Proximity_BasicInitializationBackup_ViewModel().Set_VCNL4030X01_OFFBETWEENMEASUREMENTS_EN) },
         };
 
         [Theory]
