@@ -198,8 +198,11 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
             if (Set_VCNL4030X01_ExportView_LogFileName == "")
                 Set_VCNL4030X01_ExportView_LogFileName = DateTime.Now.ToString().Replace('/', '-').Replace(':', '.') + " - Test Result.csv";
 
-            // The directory must end with a separator because this is plain concatenation. For
-            // example, "C:\Logs" + "a.csv" becomes "C:\Logsa.csv".
+            // This is plain concatenation, so a directory typed without its last separator gets
+            // one. For example, "C:\Logs" + "a.csv" becomes "C:\Logs\a.csv".
+            if (!UserInputDataLogDirectoryPath.EndsWith(Path.DirectorySeparatorChar.ToString()))
+                UserInputDataLogDirectoryPath += Path.DirectorySeparatorChar;
+
             UserInputDataLogDirectoryPath = UserInputDataLogDirectoryPath + Set_VCNL4030X01_ExportView_LogFileName;
 
             if (UserInputDataLogDirectoryPath == "")
@@ -231,15 +234,15 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                     try
                     {
                         string Data = "Date & Time" + DataLogDelimiter + "Measurement Number" + DataLogDelimiter + "Proximity Value - IRED1 (Counts)" + DataLogDelimiter + "PS_IT" + DataLogDelimiter + "LED_I" + DataLogDelimiter + "LED_I_LOW" + DataLogDelimiter + "PS_HD" + DataLogDelimiter + "PS_GAIN" + DataLogDelimiter + "PS_NS" + DataLogDelimiter + "PS_CONF1/2" + DataLogDelimiter + "PS_CONF3/MS" + DataLogDelimiter + Environment.NewLine;
-                        // Only a missing directory is caught here. Any other exception from
-                        // WriteAllText leaves this method.
+                        // A missing or write-protected directory, or a file name that is not
+                        // valid, is caught here and shown.
                         File.WriteAllText(UserInputDataLogPath, Data);
 
                         ErrorMessage = "";
                         // Width 0 hides the label; its previous text is kept but not shown.
                         Set_VCNL4030X01_ExportView_ErrorMessage_LabelWidth = 0;
                     }
-                    catch (DirectoryNotFoundException)
+                    catch (Exception ex) when (ex is DirectoryNotFoundException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is NotSupportedException)
                     {
                         ErrorMessage = "Please check the entered directory as well as file name and click export button again";
                         // Returning here skips the row loop, so no rows are appended to a file
@@ -272,7 +275,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                             ErrorMessage = "";
                             Set_VCNL4030X01_ExportView_ErrorMessage_LabelWidth = 0;
                         }
-                        catch (DirectoryNotFoundException)
+                        catch (Exception ex) when (ex is DirectoryNotFoundException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is NotSupportedException)
                         {
                             ErrorMessage = "Please check the entered directory as well as file name and click export button again";
                             Set_VCNL4030X01_ExportView_ErrorMessage_LabelWidth = 300;
@@ -301,7 +304,7 @@ namespace VCNL4030X01.VCNL4030X01_SensorOnly.VCNL4030X01_ViewModels
                                 ErrorMessage = "";
                                 Set_VCNL4030X01_ExportView_ErrorMessage_LabelWidth = 0;
                             }
-                            catch (DirectoryNotFoundException)
+                            catch (Exception ex) when (ex is DirectoryNotFoundException || ex is UnauthorizedAccessException || ex is ArgumentException || ex is NotSupportedException)
                             {
                                 ErrorMessage = "Please check the entered directory as well as file name and click export button again";
                                 Set_VCNL4030X01_ExportView_ErrorMessage_LabelWidth = 300;

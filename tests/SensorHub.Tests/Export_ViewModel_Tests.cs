@@ -25,15 +25,17 @@ namespace SensorHub.Tests
             }
         }
 
-        [Fact]
-        public void ExportData_WritesTheHeaderAndOneLinePerSample()
+        [Theory]
+        [InlineData(true)]
+        [InlineData(false)]
+        public void ExportData_WritesTheHeaderAndOneLinePerSample(bool directoryTypedWithItsLastSeparator)
         {
             StoreTwoAlsSamples();
             string directory = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
             Directory.CreateDirectory(directory);
             VCNL4030X01_SensorOnly_Export_ViewModel export = new VCNL4030X01_SensorOnly_Export_ViewModel
             {
-                Set_VCNL4030X01_ExportView_LogDirectoryPath = directory + Path.DirectorySeparatorChar,
+                Set_VCNL4030X01_ExportView_LogDirectoryPath = directoryTypedWithItsLastSeparator ? directory + Path.DirectorySeparatorChar : directory,
                 Set_VCNL4030X01_ExportView_LogFileName = "export.csv"
             };
 
@@ -47,11 +49,18 @@ namespace SensorHub.Tests
             Assert.Equal(0, export.Set_VCNL4030X01_ExportView_ErrorMessage_LabelWidth);
         }
 
-        [Fact]
-        public void ExportData_ToAMissingDirectory_ShowsTheErrorAndWritesNothing()
+        /// <summary>
+        /// A directory that is missing, and a file name that is taken by a folder.
+        /// </summary>
+        [Theory]
+        [InlineData(false)]
+        [InlineData(true)]
+        public void ExportData_WhereTheFileCannotBeWritten_ShowsTheErrorAndWritesNothing(bool fileNameTakenByAFolder)
         {
             StoreTwoAlsSamples();
             string directory = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            if (fileNameTakenByAFolder)
+                Directory.CreateDirectory(Path.Combine(directory, "export.csv"));
             VCNL4030X01_SensorOnly_Export_ViewModel export = new VCNL4030X01_SensorOnly_Export_ViewModel
             {
                 Set_VCNL4030X01_ExportView_LogDirectoryPath = directory + Path.DirectorySeparatorChar,
@@ -62,7 +71,8 @@ namespace SensorHub.Tests
 
             Assert.Equal(300, export.Set_VCNL4030X01_ExportView_ErrorMessage_LabelWidth);
             Assert.NotEmpty(export.Set_VCNL4030X01_ExportView_ErrorMessage_Label);
-            Assert.False(Directory.Exists(directory));
+            Assert.Equal(fileNameTakenByAFolder, Directory.Exists(directory));
+            Assert.False(File.Exists(Path.Combine(directory, "export.csv")));
         }
     }
 }
